@@ -1,0 +1,69 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class FallingObject : MonoBehaviour
+{
+public System.Type ValueType;
+public float x_min;  
+public float x_max;
+public int move; 
+public int move_speed;
+public float StartX ; 
+public bool chmurka;
+	
+    public FallingObject()
+    {
+		this.ValueType = typeof(float);
+		this.move = 1;
+		this.move_speed = 5;
+	}
+
+    public void Start()
+    {
+		this.StartX = UnityEngine.Random.Range((float)this.x_min, (float)this.x_max);
+		Vector3  position = this.transform.position;
+        position.x = this.StartX;
+		this.transform.position = position;
+		if (this.chmurka)
+		{
+			this.transform.localScale = (this.transform.localScale * UnityEngine.Random.Range((float)0.4f, (float)1));
+			float  depth = this.transform.position.z + UnityEngine.Random.Range((float)-1.5f, (float)1.5f);
+			Vector3  shifted = this.transform.position;
+            shifted.z = depth;
+			this.transform.position = shifted;
+            this.move_speed = (int)UnityEngine.Random.Range((int)3, (int)6);
+		}
+	}
+
+    public void Update()
+    {
+		this.Move();
+		if( this.transform.position.y < (float)-20) {
+            GameObject.Destroy(this.gameObject);
+		}
+	}
+
+    public void Move()
+    {
+		if (this.move == 1)
+		{
+			this.move = 0;
+			if (this.chmurka)
+			{
+				float  height = this.transform.position.y - this.move_speed * Time.deltaTime;
+				Vector3  position = this.transform.position;
+				position.y = height;
+				this.transform.position = position;
+			}
+			else
+			{
+				float  height = this.transform.position.y - (float)5 * Time.deltaTime;
+				Vector3  position = this.transform.position;
+                position.y = height;
+				this.transform.position = position;
+			}
+			this.move = 1;
+		}
+	}
+}
