@@ -18,7 +18,7 @@ public virtual IEnumerator tv_watch()
 if (one_tv == true)
 {
 	one_tv = false;
-	StartCoroutine(SayToMe("im.wav"));
+	StartCoroutine(say_to_me("im.wav"));
 	GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = TvFrame1;
 	yield return new WaitForSeconds(1);
 	GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = TvFrame2;
@@ -49,10 +49,10 @@ can_speak = false;
 }
 }	
 
-public virtual IEnumerator SayToMe(string file)
+public virtual IEnumerator say_to_me(string file)
 {
 string music;
-music = Application.persistentDataPath+"/" + file;
+music = "file://" + Application.temporaryCachePath + "/" + file;
 GetComponent<AudioSource>().Stop();
 WWW www = new WWW(music);
 yield return www;

@@ -18,7 +18,7 @@ public partial class VirtualPet : MonoBehaviour
 	/// labels and resets the profile fields again, because each write replaces the old value
 	/// outright.
 	/// </summary>
-	override public void Main()
+	public virtual void Main()
 	{
 		// The score-submission address ends with a query-string separator, so anything appended
 		// directly to addScoreUrl is read as request parameters. highscoreUrl has no separator, so

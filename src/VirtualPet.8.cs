@@ -52,51 +52,6 @@ public partial class VirtualPet : MonoBehaviour
 		 menu_buy_me = 0;
 		}
 	}
-	IEnumerator say_what_feel()
-	{
-		 if(can_speak == true && one_say_what_feel == true)
-		 {
-		 	one_say_what_feel = false;
-		 	if(food < 50)
-		 	{
-				 StartCoroutine(say_to_me("im.wav"));
-		 		yield return new WaitForSeconds(1);
-		 		StartCoroutine(say_to_me("hungry.wav"));
-		 		yield return new WaitForSeconds(2);
-		 	} 
-		 	if(play < 50)
-		 	{
-				 StartCoroutine(say_to_me("im.wav"));
-		 		yield return new WaitForSeconds(1);
-				 StartCoroutine(say_to_me("boring.wav"));
-				 yield return new WaitForSeconds(2);
-		 	}
-		 	if(money < 450)
-		 	{
-				 StartCoroutine(say_to_me("im.wav"));
-		 		yield return new WaitForSeconds(1);
-				 StartCoroutine(say_to_me("poor.wav"));
-				 yield return new WaitForSeconds(2);
-		 	}
-		 	if(energy < 50)
-		 	{
-				 StartCoroutine(say_to_me("im.wav"));
-		 		yield return new WaitForSeconds(1);
-				 StartCoroutine(say_to_me("sleepy.wav"));
-				 yield return new WaitForSeconds(2);
-		 	}
-		 	if(health < 50)
-		 	{
-				 StartCoroutine(say_to_me("im.wav"));
-		 		yield return new WaitForSeconds(1);
-				 StartCoroutine(say_to_me("sick.wav"));
-				 yield return new WaitForSeconds(2);
-		 		StartCoroutine(shitting());
-		 	}
-		 	yield return new WaitForSeconds(UnityEngine.Random.Range(40, 50));
-		 	one_say_what_feel = true;
-		 }
-	}
 	IEnumerator sssss()
 	{
 		int z = UnityEngine.Random.Range(1,5);

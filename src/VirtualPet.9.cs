@@ -940,6 +940,45 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
         }
     }
     [System.Serializable]
+    internal sealed partial class ControllerHitGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    {
+
+        internal UnityEngine.ControllerColliderHit Hit;
+
+        internal VirtualPet Owner;
+
+        public ControllerHitGenerator(UnityEngine.ControllerColliderHit hit, VirtualPet owner)
+        {
+            Hit = hit;
+            Owner = owner;
+        }
+
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+        {
+            return new VirtualPet.ControllerHitGenerator.ControllerHitEnumerator(Hit, Owner);
+        }
+        [System.Serializable]
+        internal sealed partial class ControllerHitEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        {
+
+            internal int IntValue1, IntValue2, IntValue3, IntValue5, EggReward, BurgerReward, ChocolateReward;
+
+            internal float FirstEyeScaleY, FloatValue2;
+
+            internal UnityEngine.Vector3 FirstEyeScale, SecondEyeScale;
+
+            internal UnityEngine.ControllerColliderHit Hit;
+
+            internal VirtualPet Owner;
+
+            public ControllerHitEnumerator(UnityEngine.ControllerColliderHit hit, VirtualPet owner)
+            {
+                Hit = hit;
+                Owner = owner;
+            }
+        }
+    }
+    [System.Serializable]
     internal sealed partial class SpeechGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
 

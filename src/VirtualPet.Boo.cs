@@ -250,19 +250,19 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 
                     case 2:
                     {
-                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.tv2;
+                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.TvFrame2;
                         return Yield(3, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 3:
                     {
-                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.tv3;
+                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.TvFrame3;
                         return Yield(4, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 4:
                     {
-                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.tv4;
+                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.TvFrame4;
                         return Yield(5, new UnityEngine.WaitForSeconds(1f));
                     }
 
@@ -283,7 +283,7 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 
                 Pou6.one_tv = false;
                 Pou6.StartCoroutine(Pou6.say_to_me("im.wav"));
-                UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.tv1;
+                UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.TvFrame1;
                 return Yield(2, new UnityEngine.WaitForSeconds(1f));
             }
         }
@@ -323,6 +323,31 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
             {
                 FileName = @file;
                 Pou8 = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                    {
+                        return false;
+                    }
+
+                    case 2:
+                    {
+                        Pou8.sound = Loader.GetAudioClip();
+                        Pou8.GetComponent<UnityEngine.AudioSource>().pitch = 1f;
+                        Pou8.GetComponent<UnityEngine.AudioSource>().PlayOneShot(Pou8.sound, 1f / Pou8.GetComponent<UnityEngine.AudioSource>().volume);
+                        YieldDefault(1);
+                        return false;
+                    }
+                }
+
+                Path = "file://" + UnityEngine.Application.temporaryCachePath + "/" + FileName;
+                Pou8.GetComponent<UnityEngine.AudioSource>().Stop();
+                Loader = new UnityEngine.WWW(Path);
+                return Yield(2, Loader);
             }
         }
     }

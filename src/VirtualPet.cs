@@ -65,13 +65,13 @@ public string serwer;
 public float distance_ball;
 public int cameraIndex;
 public string menu_secret;
-public int ScoreHigh;
-public int ScoreLow;
+public int a;
+public int b;
 
-	public int HiddenSlotOne;
-	public int HiddenSlotTwo;
-	public int HiddenSlotThree;
-	public int HiddenSlotFour;
+	public int x0;
+	public int x1;
+	public int x2;
+	public int x3;
 
 public int good_answer;
 public int bad_answer;
