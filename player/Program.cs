@@ -20,6 +20,8 @@ public static class Player
     public static int Run(string componentName, TextReader commands, TextWriter output)
     {
         Host.Output = output;
+        var seed = Host.Setting("random_seed", "");
+        if (seed != "") UnityEngine.Random.InitState(int.Parse(seed));
         var type = typeof(VirtualPet).Assembly.GetType(componentName);
         if (type == null || !typeof(MonoBehaviour).IsAssignableFrom(type)) { output.WriteLine($"no component {componentName}"); return 1; }
         var lines = ReadLines(commands);

@@ -305,7 +305,7 @@ public partial class VirtualPet : MonoBehaviour
                         PlayerPrefs.SetInt("wczoraj_magic_box", TimeNow.Day);
 
                         Destroy(hit.gameObject);
-                        int random_magic_box = Random.Range(1, 6);
+                        int random_magic_box = Random.Range(1, 7);
                         if (random_magic_box == 1)
                         {
                             int random_money = Random.Range(20, 100);

@@ -5,7 +5,7 @@ public partial class VirtualPet : MonoBehaviour {
 
 public virtual void Adds_Show_Sometimes()
 {
-
+StartCoroutine(Adds());
 }
 
 public virtual void Adds_Hide_Sometimes()

@@ -96,7 +96,7 @@ namespace UnityEngine
         {
             a %= 360f;
             if (a < 0) a += 360f;
-            return (float)Math.Round(a, 4) % 360f;
+            return (float)Math.Round(a, 4) % 360f + 0f;
         }
 
         public static Quaternion Slerp(Quaternion a, Quaternion b, float t) =>

@@ -74,7 +74,7 @@ namespace UnityEngine
         public void Play()
         {
             voices.RemoveAll(v => !v.oneShot);
-            Host.Log($"Play {gameObject.name}: {clip?.name}");
+            Host.Log($"Play {gameObject.name}: {clip?.name} ({clip?.length:0.00} s)");
             if (clip != null) voices.Add(new Voice { clip = clip });
         }
 
@@ -87,7 +87,7 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip) => PlayOneShot(clip, 1f);
         public void PlayOneShot(AudioClip clip, float volumeScale)
         {
-            Host.Log($"PlayOneShot {gameObject.name}: {clip?.name}");
+            Host.Log($"PlayOneShot {gameObject.name}: {clip?.name} ({clip?.length:0.00} s)");
             if (clip != null) voices.Add(new Voice { clip = clip, oneShot = true });
         }
 

@@ -98,6 +98,7 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
             components.Add(c);
+            if (c is AudioSource src) src.clip = AudioClip.Create(name, 44100, 1, 44100, false);
             if (c is MonoBehaviour mb) Host.Load(mb, inspector);
             return c;
         }
@@ -126,12 +127,7 @@ namespace UnityEngine
 
     public class Behaviour : Component
     {
-        bool _enabled = true;
-        public bool enabled
-        {
-            get => _enabled;
-            set { if (_enabled != value) Host.Log($"{gameObject.name}.{GetType().Name} enabled {value}"); _enabled = value; }
-        }
+        public bool enabled = true;
     }
 
     public class MonoBehaviour : Behaviour
