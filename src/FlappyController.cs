@@ -165,7 +165,7 @@ public class FlappyController : MonoBehaviour
 				
 		} else {
         HighScores = 0;
-		PlayerPrefs.SetInt("HighScoresMinion",0);
+		PlayerPrefs.SetInt("HighScores",0);
 		}
 		HighScores = PlayerPrefs.GetInt("HighScores");
 		
@@ -372,6 +372,7 @@ public class FlappyController : MonoBehaviour
 
 		public void color_minion(float r,float g,float b)
 		{
+			GameObject.Find ("Brzuch1").GetComponent<Renderer>().material.color = new Color(r,g,b);
 		}
 
 

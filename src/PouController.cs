@@ -350,6 +350,7 @@ public virtual IEnumerator  Start (){
 					
 				
 				// last sleep day begin
+			  if (PlayerPrefs.GetString("TimeInstall") == string.Empty) {PlayerPrefs.SetString("TimeInstall", System.DateTime.Now.ToString());}
 				TimeInstall = System.DateTime.Parse(PlayerPrefs.GetString("TimeInstall"));
 				TimeStop = System.DateTime.Parse(PlayerPrefs.GetString("TimeStop"));
 				durationSleepApp = System.DateTime.Now.Subtract(TimeStop);
@@ -358,7 +359,6 @@ public virtual IEnumerator  Start (){
 				}
 			
 		
-			  if (PlayerPrefs.GetString("TimeInstall") == string.Empty) {PlayerPrefs.SetString("TimeInstall", System.DateTime.Now.ToString());}
 		
 				durationInstall = System.DateTime.Now.Subtract(TimeInstall);
 				durationSleepApp = System.DateTime.Now.Subtract(TimeStop);

@@ -114,7 +114,13 @@ namespace UnityEngine
 
     public static class Handheld
     {
-        public static void Vibrate() => Host.Log("Vibrate");
+        static int lastFrame = -2;
+        /// <summary>Prints once for calls on consecutive frames: that is one long vibration.</summary>
+        public static void Vibrate()
+        {
+            if (Time.frameCount > lastFrame + 1) Host.Log("Vibrate");
+            lastFrame = Time.frameCount;
+        }
     }
 
     /// <summary>Typed keys kept in a text file (the setting playerprefs), one key a line.</summary>
