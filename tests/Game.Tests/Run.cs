@@ -42,5 +42,5 @@ public abstract class PlayerTest : IDisposable
 
     protected static string Hours(double back) => DateTime.Now.AddHours(-back).ToString();
 
-    public void Dispose() { Host.Reset(); if (Directory.Exists(Dir)) Directory.Delete(Dir, true); }
+    public virtual void Dispose() { Host.Reset(); if (Directory.Exists(Dir)) Directory.Delete(Dir, true); }
 }
