@@ -163,7 +163,7 @@ public static class Player
                     case AudioSource a: output.WriteLine($"  AudioSource clip {a.clip?.name ?? "none"} playing {a.isPlaying}"); break;
                     case ParticleEmitter e: output.WriteLine($"  ParticleEmitter emit {e.emit}"); break;
                     case Camera cam: output.WriteLine($"  Camera fieldOfView {Show(cam.fieldOfView)} farClipPlane {Show(cam.farClipPlane)}"); break;
-                    case Behaviour b when !(b is MonoBehaviour) || b.GetType().Assembly != typeof(GameObject).Assembly:
+                    case Behaviour b:
                         output.WriteLine($"  {b.GetType().Name} enabled {b.enabled}"); break;
                 }
             }
