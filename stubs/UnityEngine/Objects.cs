@@ -133,6 +133,12 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool started;
+        internal override object CloneFor(GameObject owner)
+        {
+            var copy = (MonoBehaviour)base.CloneFor(owner);
+            copy.started = false;
+            return copy;
+        }
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
         public void StopAllCoroutines() => Host.coroutines.RemoveAll(c => c.owner == this);
         public static void print(object message) => Debug.Log(message);
