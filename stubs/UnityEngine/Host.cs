@@ -108,10 +108,10 @@ namespace UnityEngine
         {
             try
             {
-                if (!co.stack.Peek().MoveNext()) { co.done = true; return; }
+                if (!co.routine.MoveNext()) { co.done = true; return; }
             }
             catch (Exception ex) { Report(co.owner, "coroutine", ex); co.done = true; return; }
-            co.wait = co.stack.Peek().Current;
+            co.wait = co.routine.Current;
             if (co.wait is WaitForSeconds w) co.resumeAt = Time.time + w.seconds;
         }
 

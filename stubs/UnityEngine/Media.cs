@@ -24,12 +24,6 @@ namespace UnityEngine
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) =>
             new AudioClip { name = name, channels = channels, frequency = frequency, data = new float[lengthSamples * channels] };
 
-        public bool GetData(float[] buffer, int offsetSamples)
-        {
-            Array.Copy(data, offsetSamples * channels, buffer, 0, Math.Min(buffer.Length, data.Length - offsetSamples * channels));
-            return true;
-        }
-
         /// <summary>Reads a PCM WAV file (8 or 16 bits, any channels); null when the bytes are not one.</summary>
         internal static AudioClip FromWav(byte[] wav, string name)
         {

@@ -79,8 +79,6 @@ namespace UnityEngine
         public Transform transform => (Transform)components[0];
         public GameObject gameObject => this;
         public bool active { get => activeSelf; set => activeSelf = value; }
-        public bool activeInHierarchy => activeSelf;
-        public void SetActive(bool value) => activeSelf = value;
         public void SetActiveRecursively(bool value)
         {
             if (activeSelf != value) Host.Log($"{name} active {value}");
@@ -140,7 +138,6 @@ namespace UnityEngine
             return copy;
         }
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
-        public void StopAllCoroutines() => Host.coroutines.RemoveAll(c => c.owner == this);
         public static void print(object message) => Debug.Log(message);
     }
 
@@ -166,10 +163,10 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour owner;
-        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        internal readonly IEnumerator routine;
         internal object wait;
         internal float resumeAt;
         internal bool done;
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; this.routine = routine; }
     }
 }
