@@ -230,6 +230,7 @@ public virtual IEnumerator  Start (){
 
  if (PlayerPrefs.GetInt("one_install") != 33) {
  	PlayerPrefs.SetInt("one_install",33);
+ 	PlayerPrefs.SetString("TimeStop", System.DateTime.Now.ToString());
 	
 	PlayerPrefs.SetInt("food",90);
 	PlayerPrefs.SetInt("money",1000);

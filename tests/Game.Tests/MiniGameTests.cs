@@ -7,7 +7,7 @@ public class PouControllerTests : PlayerTest
     /// <summary>The controller takes contacts only every other 0.15 s: two contacts 0.15 s apart, one lands.</summary>
     static string Hit(string tag) => $"hit {tag}\nwait 0.15\nhit {tag}\nwait 0.1\n";
 
-    /// <summary>A first install, quit once so that TimeStop is saved, as the game leaves it.</summary>
+    /// <summary>A first install, quit once, as the game leaves it.</summary>
     void Installed(params (string, object)[] values)
     {
         Run("PouController", "wait 0.1\nkey Escape");
@@ -17,15 +17,18 @@ public class PouControllerTests : PlayerTest
     [Fact]
     public void P1_FirstInstallThenRestoresNeedsAndEscapeSaves()
     {
-        var output = Run("PouController", "wait 0.1\nmove Pou 4 5 6\nkey Escape");
+        var output = Run("PouController", "wait 3\nmove Pou 4 5 6\nkey Escape");
+        Assert.DoesNotContain("Exception", output);
+        Assert.Contains("Ads: show BANNER", output);
         Assert.Equal(90, Int("food"));
         Assert.Equal(1000, Int("money"));
         Assert.Equal("English", PlayerPrefs.GetString("myLANGUAGE"));
         Assert.Equal(4f, PlayerPrefs.GetFloat("Pou_x"));
         Assert.Contains("Quit", output);
 
-        Prefs(("health", 15));
-        output = Run("PouController", "wait 2.5\nfind Termometr\nfind Pou\nshow");
+        Prefs(("health", 15), ("TimeStop", Hours(5)));
+        output = Run("PouController", "wait 2.5\nfind Termometr\nfind Pou\nshow\nget durationSleepApp");
+        Assert.Contains("durationSleepApp = 05:00", output);
         Assert.Contains("GUI_Food GUIText \"90\"", output);
         Assert.Contains("position (4, 5, 6)", output);
         Assert.Matches("find Termometr: 1\\n.*\\n  Renderer enabled True", output);
