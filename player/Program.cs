@@ -102,7 +102,13 @@ public static class Player
         int space = arg.IndexOf(' ');
         var name = space < 0 ? arg : arg.Substring(0, space);
         var field = component.GetType().GetField(name);
-        field.SetValue(component, Parse(space < 0 ? "" : arg.Substring(space + 1), field.FieldType));
+        var text = space < 0 ? "" : arg.Substring(space + 1);
+        switch (field.GetValue(component))
+        {
+            case GameObject go: go.name = text; break; // the linked prefab or scene object
+            case Component c when c is not MonoBehaviour: c.gameObject.name = text; break;
+            default: field.SetValue(component, Parse(text, field.FieldType)); break;
+        }
     }
 
     /// <summary>Calls a public method by name, as SendMessage does; a coroutine is started.</summary>

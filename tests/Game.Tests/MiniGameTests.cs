@@ -89,10 +89,12 @@ public class PouControllerTests : PlayerTest
     {
         Installed();
         var basen = string.Concat(Enumerable.Repeat("hit basen\nwait 0.05\n", 24));
-        var output = Run("PouController", "wait 0.2\n" + Hit("money") + Hit("Food2") + basen + "find Brzuch\n" + Hit("shit") + "show");
-        Assert.Equal(1000 + 7 - 40, Int("money"));
+        var output = Run("PouController", "set objectToSpawn Shit-Body\nwait 0.2\nsend one_shit\nwait 2\nfind Shit-Body(Clone)\n" + Hit("money") + Hit("Food2")
+            + basen + "find Brzuch\n" + Hit("shit") + "show\nclick #10\nwait 0.1\nfind Shit-Body(Clone)");
+        Assert.Matches(@"Shit-Body\(Clone\): 1(.|\n)*Shit-Body\(Clone\): 0", output);
+        Assert.Equal(1000 + 7 - 40 + 10, Int("money"));
         Assert.Equal(1, Int("find_coin"));
-        Assert.Equal(110, Int("food"));
+        Assert.Equal(110 - 3 + 2, Int("food"));
         Assert.Contains("texture Pou_clear_skin", output);
         Assert.Contains("Ads: hide banner", output);
         Assert.Contains("Button \"\" Butt_Clear", output);

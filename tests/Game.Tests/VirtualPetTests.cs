@@ -110,9 +110,13 @@ public class VirtualPetTests : PlayerTest
     [Fact]
     public void V6_ToiletClearRaisesShitFoodAndMoney()
     {
-        Run("VirtualPet", "wait 0.5\nhit shit\nwait 0.1\nclick CLEAR");
+        // A first start's health is below 50, so the pet poops after it says how it feels.
+        var output = Run("VirtualPet", "set objectToSpawn Shit2\nwait 14\nfind Shit2(Clone)\nhit shit\nwait 0.1\nclick CLEAR\nwait 0.1\nfind Shit2(Clone)");
+        var counts = Regex.Matches(output, @"find Shit2\(Clone\): (\d+)").Select(m => int.Parse(m.Groups[1].Value)).ToList();
+        Assert.True(counts[0] > 0);
+        Assert.Equal(counts[0] - 1, counts[1]);
         Assert.Equal(1, Int("shit"));
-        Assert.Equal(90, Int("food"));
+        Assert.Equal(90 - 3 * counts[0], Int("food")); // each poop costs 3
         Assert.Equal(510, Int("money"));
     }
 
