@@ -82,14 +82,16 @@ public static class Player
             case "hit": Contact(component, "OnControllerColliderHit", arg, o => new ControllerColliderHit(o)); break;
             case "trigger": Contact(component, "OnTriggerEnter", arg, o => o.GetComponent<Collider>()); break;
             case "collide": Contact(component, "OnCollisionEnter", arg, o => new Collision(o)); break;
-            case "move":
-                GameObject.Find(parts[0]).transform.position = new Vector3(
-                    float.Parse(parts[1], CultureInfo.InvariantCulture), float.Parse(parts[2], CultureInfo.InvariantCulture), float.Parse(parts[3], CultureInfo.InvariantCulture));
-                break;
+            case "move": GameObject.Find(parts[0]).transform.position = Vector(parts); break;
+            case "scale": GameObject.Find(parts[0]).transform.localScale = Vector(parts); break;
+            case "load": Application.LoadLevel(arg); break;
             case "send": Send(component, parts); break;
             default: output.WriteLine($"unknown command: {line}"); break;
         }
     }
+
+    static Vector3 Vector(string[] parts) => new Vector3(
+        float.Parse(parts[1], CultureInfo.InvariantCulture), float.Parse(parts[2], CultureInfo.InvariantCulture), float.Parse(parts[3], CultureInfo.InvariantCulture));
 
     static object Parse(string text, Type type) =>
         type == typeof(string) || type == typeof(object) ? text
@@ -163,7 +165,7 @@ public static class Player
                 {
                     case Renderer r: output.WriteLine($"  Renderer enabled {r.enabled} color {r.material.color} texture {r.material.mainTexture?.name ?? "none"} scale {r.material.mainTextureScale}"); break;
                     case Light l: output.WriteLine($"  Light enabled {l.enabled} intensity {Show(l.intensity)}"); break;
-                    case GUIText g: output.WriteLine($"  GUIText \"{Show(g.text)}\" fontSize {g.fontSize}"); break;
+                    case GUIText g: output.WriteLine($"  GUIText \"{Show(g.text)}\" fontSize {g.fontSize} font {g.font?.name ?? "none"}"); break;
                     case GUITexture g: output.WriteLine($"  GUITexture enabled {g.enabled} pixelInset {g.pixelInset}"); break;
                     case TextMesh m: output.WriteLine($"  TextMesh \"{Show(m.text)}\""); break;
                     case AudioSource a: output.WriteLine($"  AudioSource clip {a.clip?.name ?? "none"} playing {a.isPlaying}"); break;

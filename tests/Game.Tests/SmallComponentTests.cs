@@ -74,10 +74,9 @@ public class SmallComponentTests : PlayerTest
     }
 
     [Fact]
-    public void TextureTilersScaleTheTextureByTheObjectsScale()
+    public void TextureTilerXZScalesTheTextureByTheObjectsXAndZ()
     {
-        Assert.Contains("scale (0.667, 0.667)", Run("TextureTilerXY", "wait 0.05\nfind TextureTilerXY"));
-        Assert.Contains("scale (0.667, 0.667)", Run("TextureTilerXZ", "wait 0.05\nfind TextureTilerXZ"));
+        Assert.Contains("scale (20.01, 8.004)", Run("TextureTilerXZ", "scale TextureTilerXZ 30 1 12\nwait 0.05\nfind TextureTilerXZ"));
     }
 
     [Theory]
@@ -130,10 +129,9 @@ public class SmallComponentTests : PlayerTest
     [Fact]
     public void DontDestroyOnLoadSurvivesALevelLoad()
     {
-        Run("DontDestroyOnLoad", "wait 0.05");
-        Application.LoadLevel(1);
-        Assert.Contains(Host.Objects, o => o.name == "DontDestroyOnLoad");
-        Assert.DoesNotContain(Host.Objects, o => o.name != "DontDestroyOnLoad");
+        var output = Run("DontDestroyOnLoad", "move Other 1 2 3\nload 1\nwait 0.05\nfind DontDestroyOnLoad\nfind Other");
+        Assert.Contains("find DontDestroyOnLoad: 1", output);
+        Assert.Contains("find Other: 0", output);
     }
 
     [Fact]

@@ -253,7 +253,8 @@ public class VirtualPetTests : PlayerTest
     [Fact]
     public void V16_SecretMenuPoints()
     {
-        var output = Run("VirtualPet", "wait 0.5\nhit secret\nwait 0.1\nshow\nclick POINTS\nclick FOOD+\nclick ENERGY-");
+        var output = Run("VirtualPet", "wait 0.5\nhit secret\nwait 0.1\nshow\nfind GUI_Food\nclick FONTS\nwait 0.1\nclick F24\nwait 0.1\nfind GUI_Food\nclick POINTS\nclick FOOD+\nclick ENERGY-");
+        Assert.Matches("GUIText \"88\" fontSize 22 font none(.|\\n)*GUIText \"88\" fontSize 22 font Font24", output);
         foreach (var label in new[] { "POINTS", "DELAY", "CAMERA", "COOL", "RESOL", "FONTS", "TIME", "ADS", "FPS", "HIDE" })
             Assert.Contains($"Button \"{label}\"", output);
         Assert.Equal(98, Int("food"));
