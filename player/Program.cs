@@ -108,7 +108,7 @@ public static class Player
         switch (field.GetValue(component))
         {
             case GameObject go: go.name = text; break; // the linked prefab or scene object
-            case Component c when c is not MonoBehaviour: c.gameObject.name = text; break;
+            case Component c: c.gameObject.name = text; break;
             default: field.SetValue(component, Parse(text, field.FieldType)); break;
         }
     }
