@@ -328,11 +328,15 @@ public class ArcadeGame : MonoBehaviour
 				StartCoroutine(SendScore ());
 				GetComponent<AudioSource>().PlayOneShot(end_sound, 1);
 				Ranking_Text = ("SCORES:\n"+Scores);
+				PlayerPrefs.SetInt("money", money + Scores);
+				money += Scores;
+				PlayerPrefs.SetInt("play", play + Scores /5);
+				if (Scores > High_Scores){High_Scores = Scores; PlayerPrefs.SetInt("High_Scores", High_Scores); GameObject.Find("GUI_High_Scores").GetComponent<GUIText>().text = "HIGH SCORE - "+High_Scores;}
 				yield return new WaitForSeconds(1);
 				GetComponent<AudioSource>().PlayOneShot(again_snd, 0.8f);
 				yield return new WaitForSeconds(3);
 				Ranking_Text = "";
-				game = "menu";
+				if (game == "game_off") game = "menu";
 			}
 		}
 	}
@@ -360,7 +364,7 @@ public class ArcadeGame : MonoBehaviour
 		PlayerPrefs.SetInt("play", play + Scores /5);
 		yield return new WaitForSeconds(3);
 		Ranking_Text = "";
-		game = "menu";
+		if (game == "game_off") game = "menu";
 		if (Scores > High_Scores){
 			High_Scores = Scores;
 			PlayerPrefs.SetInt("High_Scores", High_Scores);

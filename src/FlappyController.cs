@@ -798,7 +798,7 @@ public class FlappyController : MonoBehaviour
 		TouchScreenKeyboard keyboard = null;
 	
 		keyboard = TouchScreenKeyboard.Open(text1);
-		yield return keyboard;
+		while (!keyboard.done) yield return null;
 	
 		
 		text1 = keyboard.text;
@@ -814,7 +814,7 @@ public class FlappyController : MonoBehaviour
 		TouchScreenKeyboard keyboard = null;
 	
 		keyboard = TouchScreenKeyboard.Open(text2);
-		yield return keyboard;
+		while (!keyboard.done) yield return null;
 	
 		
 		text2 = keyboard.text;

@@ -228,7 +228,8 @@ public virtual IEnumerator Intersitial(int     time1, int     time2){
 	
 public virtual IEnumerator  Start (){ 
 
- if (PlayerPrefs.GetInt("one_install") != 33) {
+ bool first_install = PlayerPrefs.GetInt("one_install") != 33;
+ if (first_install) {
  	PlayerPrefs.SetInt("one_install",33);
  	PlayerPrefs.SetString("TimeStop", System.DateTime.Now.ToString());
 	
@@ -254,8 +255,8 @@ public virtual IEnumerator  Start (){
 	 
  PlayerPrefs.SetString("device",SystemInfo.deviceModel);
 
- if (PlayerPrefs.GetString("pou_name") == string.Empty) { pou_name = "Player_"+Random.Range (0,99999)+"_"+Random.Range (0,99999)+"_"+Random.Range (0,99999);} 
- if (PlayerPrefs.GetString("pou_email") == string.Empty) {pou_email = "Player"+Random.Range (0,9999);}
+ if (PlayerPrefs.GetString("pou_name") == string.Empty) { pou_name = "Player_"+Random.Range (0,99999)+"_"+Random.Range (0,99999)+"_"+Random.Range (0,99999);} else pou_name = PlayerPrefs.GetString("pou_name");
+ if (PlayerPrefs.GetString("pou_email") == string.Empty) {pou_email = "Player"+Random.Range (0,9999);} else pou_email = PlayerPrefs.GetString("pou_email");
 
 
 
@@ -273,7 +274,7 @@ public virtual IEnumerator  Start (){
 
 		
 		
-		if (PlayerPrefs.GetInt("one_install") == 555) {}
+		if (!first_install) {}
 		else {
 						GameObject.Find ("Brzuch1").GetComponent<Renderer>().material.color = new Color(0.851f,0.722f,0.316f);
 						
@@ -310,7 +311,7 @@ public virtual IEnumerator  Start (){
 		 PlayerPrefs.SetString("myLANGUAGE",LANGUAGE);
 		 }
 					shit = PlayerPrefs.GetInt("shit");
-					game_run = PlayerPrefs.GetInt("game_run");
+					game_run = PlayerPrefs.GetInt("game_run") + 1; PlayerPrefs.SetInt("game_run", game_run);
 					
 					Pou.position = new Vector3(PlayerPrefs.GetFloat("Pou_x"),PlayerPrefs.GetFloat("Pou_y"),PlayerPrefs.GetFloat("Pou_z"));
 					
@@ -438,7 +439,7 @@ if (LANGUAGE_speak == "Portuguese") {
 		if (file == "fart.wav"){StartCoroutine(play_sound(fart_en,1));}
 	}	
 
-if (LANGUAGE == "English") {
+if (LANGUAGE_speak == "English") {
 		if (file == "wow.wav"){StartCoroutine(play_sound(wow_en,1));}
 
 
@@ -690,7 +691,7 @@ public virtual void OnControllerColliderHit (ControllerColliderHit hit) {
 				     GameObject.Find("Nos").GetComponent<Renderer>().material.mainTexture = Pou_clear_skin;
 					 
 				     GameObject.Find("Glowa").GetComponent<Renderer>().material.mainTexture = Pou_clear_skin;
-					if (shitted > 1) {shitted --;} PlayerPrefs.SetInt("shitted",shitted); 
+					if (shitted > 0) {shitted --;} PlayerPrefs.SetInt("shitted",shitted); 
 			}
 			}
 			else{ SoapBubbles.GetComponent<Renderer>().enabled=false;}
@@ -1048,7 +1049,7 @@ public virtual IEnumerator play_sound(AudioClip play_sound, float volume) {if(on
 
 public virtual IEnumerator OneSound(AudioClip name, float volume, float time_sound) {
 if(one_sound_on == true) {one_sound_on = false;
-	ball.GetComponent<AudioSource>().PlayOneShot(basket_sound, 1/GetComponent<AudioSource>().volume);
+	ball.GetComponent<AudioSource>().PlayOneShot(name, volume/GetComponent<AudioSource>().volume);
 	yield return(new WaitForSeconds(time_sound));
   one_sound_on = true;}
 }

@@ -135,7 +135,7 @@ public partial class VirtualPet : MonoBehaviour
 
     public virtual IEnumerator shitting()
     {
-        int random_shit = Random.Range(1, 5);
+        int random_shit = Random.Range(1, 6);
         if (random_shit == 1) StartCoroutine(one_shit());
         if (random_shit == 2)
         {
@@ -675,7 +675,7 @@ public partial class VirtualPet : MonoBehaviour
                     sleep_now = true;
                 }
             }
-            else
+            else if (hit.gameObject.tag != "lezak")
             {
                 Zzz.GetComponent<Renderer>().enabled = false;
                 sleep_now = false;

@@ -246,7 +246,7 @@ public virtual IEnumerator OneSound(AudioClip name,float volume, float time_soun
 	if (one_sound_on == zero)
 	{
 		one_sound_on = false;
-			ball.GetComponent<AudioSource>().PlayOneShot(basket_sound, 1/GetComponent<AudioSource>().volume);
+			ball.GetComponent<AudioSource>().PlayOneShot(name, volume/GetComponent<AudioSource>().volume);
 		yield return new WaitForSeconds((float) time_sound);
 			one_sound_on = true;
 	}
@@ -292,7 +292,7 @@ public virtual IEnumerator speak()
 	if (can_speak == one)
 	{
 		can_speak = false;
-			speak_random = UnityEngine.Random.Range(1, 4);
+			speak_random = UnityEngine.Random.Range(1, 5);
 		if(one_speak == one)
 		{
 			one_speak = false;
@@ -320,7 +320,7 @@ public virtual IEnumerator speak()
 				yield return new WaitForSeconds((float) 1);
 				one_speak = true;
 			}
-			if(speak_random == 1)
+			if(speak_random == 4)
 			{
 				StartCoroutine(say_to_me("im.wav"));
 				yield return new WaitForSeconds((float) 1);

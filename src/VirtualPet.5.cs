@@ -130,7 +130,7 @@ string wlacz;
 wlacz = "install " + TimeInstall + "\nnow " + TimeNow + "\nstop-" + TimeStop + "\n" + "sleepAp " + durationSleepApp + "\ndurationInstall " + durationInstall + "\n" + "foodlost:" + foodlost + " , healthlost:" + healthlost + ", playlost:" + playlost + ", energylost: " + energylost + "\n" + wczoraj + "=" + TimeNow.Day;
 
 if (GUI.Button (new Rect ((Screen.width * 0/100), (Screen.height * 0/100)-(0*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), "BACK", Butt_Black2)){
-GameObject.Find("GUI_Test1").GetComponent<GUIText>().text = ""; menu_secret = "menu"; }
+GameObject.Find("GUI_Test1").GetComponent<GUIText>().text = ""; menu_secret = "menu"; menu_secret_kind = ""; }
 GUI.Button (new Rect ((Screen.width * 0/100), (Screen.height * 25/100)-(0*demo_y), (Screen.width * 80 / 100), (Screen.height *40/ 100)), wlacz);
 }
 if (menu_secret_kind == "resolution") {
@@ -321,7 +321,7 @@ pou_name = GUI.TextField (new Rect ((Screen.width * 7/100), (Screen.height * 30/
 GUI.Box(new Rect((Screen.width*5/100),(Screen.height*45/100),(Screen.width*34/100),(Screen.height*15/100)),"E-MAIL", Butt_Black2);
 pou_email = GUI.TextField (new Rect ((Screen.width * 7/100), (Screen.height * 52/100), (Screen.width * 30/ 100), (Screen.height * 7 / 100)), pou_email , 30);
 GUI.Box(new Rect((Screen.width*5/100),(Screen.height*65/100),(Screen.width*34/100),(Screen.height*15/100)),PASSWORD, Butt_Black2);
-pou_password = GUI.TextField (new Rect ((Screen.width * 7/100), (Screen.height * 72/100), (Screen.width * 30/ 100), (Screen.height * 7 / 100)), "" , 15);
+pou_password = GUI.TextField (new Rect ((Screen.width * 7/100), (Screen.height * 72/100), (Screen.width * 30/ 100), (Screen.height * 7 / 100)), pou_password , 15);
 GUI.Box(new Rect((Screen.width*50/100),(Screen.height*25/100),(Screen.width*45/100),(Screen.height*55/100)),STATS + "\n" + "LEVEL: " + level + "\n" + AGE+durationInstall.Days.ToString("000")+"d, "+durationInstall.Hours.ToString("00")+"h "+durationInstall.Minutes.ToString("00")+"m" + "\n" + game_starts+game_run + "\n" + playing_time+time_carre_pou+"m" + "\n" + last_visit+"" + durationSleepApp.Days.ToString("00")+"d, "+durationSleepApp.Hours.ToString("00")+"h "+durationSleepApp.Minutes.ToString("00")+"min" + "\n\n" + shit_clear+this.shit + "\n" + GOAL+goal_scores + "\n" + coin_found+find_coin + "\n" + mole_found+krecik_found + "\n" + bad_reply+bad_answer + "\n" + good_reply+good_answer, Butt_Black2);
 }
 if (menu_wlacznik == yes) {

@@ -125,7 +125,7 @@ public virtual void ConvertAndWrite(float[] dataSource)
      
       for (int i = 0; i<dataSource.Length; i++)
       {
-                intData[i] = (short) (dataSource[i]*rescaleFactor);
+                intData[i] = (short) (System.Math.Clamp(dataSource[i], -1f, 1f)*rescaleFactor);
                 byte[] byteArr = new byte[2];
                 byteArr = System.BitConverter.GetBytes(intData[i]);
                 byteArr.CopyTo(bytesData, i*2);
@@ -305,7 +305,7 @@ profil_coins = new WWW(profil_read);
 
 yield return profil_coins;
 profil_coins_string = profil_coins.text;
-profil_coins_int = System.Convert.ToInt32(profil_coins_string);
+if (!string.IsNullOrEmpty(profil_coins.error) || !int.TryParse(profil_coins_string, out profil_coins_int)) yield break;
 
 
 search = "pou_name";
@@ -359,7 +359,7 @@ if (profil_coins_int > 50)
 	pou_name = profil_name_string;
 	money = (int)profil_coins_int;
 	PlayerPrefs.SetString("pou_name", profil_name_string);
-	PlayerPrefs.SetString("money", profil_coins_string);
+	PlayerPrefs.SetInt("money", profil_coins_int);
 	PlayerPrefs.SetInt("bad_answer", profil_bad_answer_int);
 	PlayerPrefs.SetInt("good_answer", profil_good_answer_int);
 	PlayerPrefs.SetInt("level", profil_level_int);

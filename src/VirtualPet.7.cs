@@ -414,7 +414,7 @@ public partial class VirtualPet : MonoBehaviour
 			PASSWORD = "wachtwoord";
 			game_starts = "spel start: ";
 			playing_time = "spelen tijd: ";
-			last_visit = "afwezigheid\n:";
+			last_visit = "afwezigheid:\n";
 			bad_reply = "slecht antwoord: ";
 			good_reply = "goed antwoord: ";
 			GOAL = "doel: ";

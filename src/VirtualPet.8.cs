@@ -54,7 +54,7 @@ public partial class VirtualPet : MonoBehaviour
 	}
 	IEnumerator sssss()
 	{
-		int z = UnityEngine.Random.Range(1,5);
+		int z = UnityEngine.Random.Range(1,6);
 		if(z == 1) StartCoroutine(one_shit());
 		if(z == 2) {
 			StartCoroutine(one_shit());

@@ -421,7 +421,7 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
                         Owner.sleep_now = true;
                     }
                 }
-                else
+                else if (Hit.gameObject.tag != "lezak")
                 {
                     Owner.Zzz.GetComponent<UnityEngine.Renderer>().enabled = false;
                     Owner.sleep_now = false;

@@ -81,7 +81,7 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
                 }
 
                 Pou2.can_speak = false;
-                Pou2.speak_random = UnityEngine.Random.Range(1, 4);
+                Pou2.speak_random = UnityEngine.Random.Range(1, 5);
                 if (!Pou2.one_speak)
                 {
                     return Stop();
@@ -121,7 +121,7 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 
             private bool SaySick()
             {
-                if (Pou2.speak_random != 1)
+                if (Pou2.speak_random != 4)
                 {
                     return Finish();
                 }

@@ -774,9 +774,11 @@ public virtual IEnumerator Intersitial()
 }
 
 /// <summary>
-/// Yields once and ends, so all setup happens in Awake.
+/// Loads the saved name, e-mail and password over Main's placeholders, then ends; all other setup
+/// happens in Awake.
 /// </summary>
 public virtual IEnumerator Start  (){
+	if (PlayerPrefs.GetString("pou_name") != string.Empty) {pou_name = PlayerPrefs.GetString("pou_name"); pou_email = PlayerPrefs.GetString("pou_email"); pou_password = PlayerPrefs.GetString("pou_password");}
 	yield break;
 }
 

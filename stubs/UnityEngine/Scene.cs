@@ -87,6 +87,7 @@ namespace UnityEngine
     public class TouchScreenKeyboard
     {
         public string text;
+        public bool done; // no touch keyboard here: nothing types into it, so it never closes
         public static TouchScreenKeyboard Open(string text) => new TouchScreenKeyboard { text = text };
     }
 

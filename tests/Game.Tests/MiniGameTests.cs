@@ -51,19 +51,24 @@ public class PouControllerTests : PlayerTest
     public void P3_NameMenuColoursAndSavesOnClose()
     {
         Installed();
-        var output = Run("PouController", "wait 0.2\nshow\nclick #8\nfind Brzuch1\nclick #5\ntype Rex\nclick X");
+        var output = Run("PouController", "wait 0.2\nclick #3\nshow\nclick #8\nfind Brzuch1\nclick #5\ntype Rex\nclick X");
         Assert.Contains("Box \"STATS\\nAge: 000d", output);
         Assert.Contains("color RGBA(0.828, 0.628, 0.96, 1)", output);
         Assert.Equal("violet", PlayerPrefs.GetString("color_minion"));
         Assert.Equal("Rex", PlayerPrefs.GetString("pou_name"));
         Assert.Equal("Rex", PlayerPrefs.GetString("my_name"));
+
+        var email = PlayerPrefs.GetString("pou_email");
+        Run("PouController", "wait 0.2\nclick Rex\nclick X");
+        Assert.Equal("Rex", PlayerPrefs.GetString("pou_name"));
+        Assert.Equal(email, PlayerPrefs.GetString("pou_email"));
     }
 
     [Fact]
     public void P4_FridgeShopAndHealthMenus()
     {
         Installed(("money", 20), ("health", 100));
-        var output = Run("PouController", "wait 0.2\nclick X\n" + Hit("fridge") + "click 0x\\nEGG\\n+7%\nwait 0.1\n"
+        var output = Run("PouController", "wait 0.2\n" + Hit("fridge") + "click 0x\\nEGG\\n+7%\nwait 0.1\n"
             + Hit("sandwich") + "click \\n14$\nwait 0.1\nclick \\n14$\nwait 3\n" + Hit("health") + "wait 0.1");
         Assert.Contains("poor_en", output);
         Assert.Equal(1, Int("fridge_sandwich"));
@@ -75,7 +80,7 @@ public class PouControllerTests : PlayerTest
     public void P4_HifiPianoAndPercussionPlay()
     {
         Installed();
-        var output = Run("PouController", "wait 0.2\nclick X\n" + Hit("hifi") + "click |>\nwait 0.1\nfind HiFi2\nclick ||\n"
+        var output = Run("PouController", "wait 0.2\n" + Hit("hifi") + "click |>\nwait 0.1\nfind HiFi2\nclick ||\n"
             + Hit("Piano") + "show\nclick #4\nwait 0.2\n" + Hit("Percussion") + "click #4\nwait 0.2");
         Assert.Contains("AudioSource clip music_electro playing True", output);
         Assert.Contains("Stop HiFi2", output);
@@ -90,7 +95,7 @@ public class PouControllerTests : PlayerTest
         Installed();
         var basen = string.Concat(Enumerable.Repeat("hit basen\nwait 0.05\n", 24));
         var output = Run("PouController", "set objectToSpawn Shit-Body\nwait 0.2\nsend one_shit\nwait 2\nfind Shit-Body(Clone)\n" + Hit("money") + Hit("Food2")
-            + basen + "find Brzuch\n" + Hit("shit") + "show\nclick #10\nwait 0.1\nfind Shit-Body(Clone)");
+            + basen + "find Brzuch\n" + Hit("shit") + "show\nclick #4\nwait 0.1\nfind Shit-Body(Clone)");
         Assert.Matches(@"Shit-Body\(Clone\): 1(.|\n)*Shit-Body\(Clone\): 0", output);
         Assert.Equal(1000 + 7 - 40 + 10, Int("money"));
         Assert.Equal(1, Int("find_coin"));
@@ -119,10 +124,12 @@ public class ArcadeGameTests : PlayerTest
     [Fact]
     public void A1_RoundEndsWhenTheTimerReachesZeroAndEscapeGoesBack()
     {
-        var output = Run("ArcadeGame", "wait 0.2\nclick PLAY\nwait 64\nshow\nwait 4\nclick PLAY\nwait 2\nkey Escape\nwait 0.1\nshow");
+        var output = Run("ArcadeGame", "wait 0.2\nclick PLAY\nwait 0.1\nclick #24\nwait 64\nshow\nwait 4\nclick PLAY\nwait 2\nkey Escape\nwait 0.1\nshow");
         Assert.Contains("GUI_Time GUIText \"0\"", output);
         Assert.Contains("end_sound", output);
-        Assert.Contains("GUI_Ranking GUIText \"SCORES:\\n0\"", output);
+        Assert.Contains("GUI_Ranking GUIText \"SCORES:\\n1\"", output);
+        Assert.Equal(1, Int("money"));
+        Assert.Equal(1, Int("High_Scores"));
         Assert.Contains("Button \"PLAY\"", output);
         Assert.Equal(2, Int("podejscie"));
     }

@@ -65,6 +65,7 @@ public class OnlineTests : PlayerTest
     [Fact]
     public void V20_InternetProfileUploadScoresAndCoinRestore()
     {
+        Assert.DoesNotContain("Exception", Run("VirtualPet", "wait 0.2\nsend testCoins\nwait 1"));
         var output = Run("VirtualPet", "wait 0.2\nsend Internet_connection\nwait 0.1\nget internet\nsend postScore Rex rex@example.org pw\nwait 0.1\nsend getScores\nwait 0.1\nshow");
         Assert.Contains("internet = 1", output);
         Assert.Equal("500", Row("pou_")["coins"]);
@@ -74,7 +75,7 @@ public class OnlineTests : PlayerTest
         Send("http://scores.example/pou3d/pou_addscore2.php?pou_name=Old&coins=900&level=4&Android_ID=standin-device-0001&bad_answer=1&good_answer=2&goal_scores=3&find_coin=4&krecik_found=5&shit=6&time_carre_pou=7&game_run=8&TimeInstall=x");
         Run("VirtualPet", "wait 0.2\nsend testCoins\nwait 1");
         Assert.Equal("Old", PlayerPrefs.GetString("pou_name"));
-        Assert.Equal("900", PlayerPrefs.GetString("money"));
+        Assert.Equal(900, Int("money"));
         Assert.Equal(4, Int("level"));
         Assert.Equal(8, Int("game_run"));
     }
@@ -99,6 +100,7 @@ public class OnlineTests : PlayerTest
         Assert.Contains("There was an error posting the high score", Run("GAME", "wait 0.2"));
         Assert.Contains("No internet\\nconnection", Run("FlappyController", "wait 0.2\nkey Escape\nwait 0.1\nclick SCORES\nwait 0.2\nshow"));
         Assert.Contains("I NEED\\nINTERNET", Run("ArcadeGame", "wait 0.2\nclick SCORES\nwait 0.2\nshow"));
+        Assert.DoesNotContain("Exception", Run("VirtualPet", "wait 0.2\nsend testCoins\nwait 0.5"));
     }
 
     public override void Dispose() { server.Stop(); base.Dispose(); }

@@ -244,10 +244,15 @@ public class VirtualPetTests : PlayerTest
     [Fact]
     public void V15_NameEmailAndStatsAreShownAndSaved()
     {
-        var output = Run("VirtualPet", "wait 0.5\nclick BRAK IMIENIA\nclick #5\ntype Rex\nclick #7\ntype rex@example.org\nshow\nclick Rex");
+        var output = Run("VirtualPet", "wait 0.5\nclick BRAK IMIENIA\nclick #5\ntype Rex\nclick #7\ntype rex@example.org\nclick #9\ntype pw\nshow\nclick Rex");
         Assert.Equal("Rex", PlayerPrefs.GetString("pou_name"));
         Assert.Equal("rex@example.org", PlayerPrefs.GetString("pou_email"));
+        Assert.Equal("pw", PlayerPrefs.GetString("pou_password"));
         Assert.Contains("Box \"STATS\\nLEVEL: 0", output);
+
+        output = Run("VirtualPet", "wait 0.5\nclick Rex\nshow");
+        Assert.Contains("TextField \"rex@example.org\"", output);
+        Assert.Equal("pw", PlayerPrefs.GetString("pou_password"));
     }
 
     [Fact]
