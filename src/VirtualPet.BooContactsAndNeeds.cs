@@ -85,24 +85,24 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
                             Owner.wczoraj_magic_box = Owner.TimeNow.Day;
                             UnityEngine.PlayerPrefs.SetInt("wczoraj_magic_box", Owner.TimeNow.Day);
                             UnityEngine.Object.Destroy(Hit.gameObject);
-                            IntValue1 = UnityEngine.Random.Range(1, 7);
-                            if (IntValue1 == 1)
+                            RewardKind = UnityEngine.Random.Range(1, 7);
+                            if (RewardKind == 1)
                             {
-                                IntValue2 = UnityEngine.Random.Range(20, 100);
-                                Owner.money = Owner.money + IntValue2;
+                                MoneyReward = UnityEngine.Random.Range(20, 100);
+                                Owner.money = Owner.money + MoneyReward;
                                 Owner.hack_save();
-                                Owner.message = "+" + IntValue2 + " " + Owner.MONEY;
+                                Owner.message = "+" + MoneyReward + " " + Owner.MONEY;
                                 Owner.StartCoroutine(Owner.say_to_me("money.wav"));
                             }
-                            if (IntValue1 == 2)
+                            if (RewardKind == 2)
                             {
-                                IntValue3 = UnityEngine.Random.Range(1, 3);
-                                Owner.fridge_pizza = Owner.fridge_pizza + IntValue3;
+                                PizzaReward = UnityEngine.Random.Range(1, 3);
+                                Owner.fridge_pizza = Owner.fridge_pizza + PizzaReward;
                                 Owner.hack_save();
                                 Owner.StartCoroutine(Owner.say_to_me("wow.wav"));
-                                Owner.message = "+" + IntValue3 + " pizza";
+                                Owner.message = "+" + PizzaReward + " pizza";
                             }
-                            if (IntValue1 == 3)
+                            if (RewardKind == 3)
                             {
                                 EggReward = UnityEngine.Random.Range(3, 6);
                                 Owner.fridge_egg = Owner.fridge_egg + EggReward;
@@ -110,15 +110,15 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
                                 Owner.StartCoroutine(Owner.say_to_me("wow.wav"));
                                 Owner.message = "+" + EggReward + " " + Owner.EGG;
                             }
-                            if (IntValue1 == 4)
+                            if (RewardKind == 4)
                             {
-                                IntValue5 = UnityEngine.Random.Range(2, 4);
-                                Owner.fridge_sandwich = Owner.fridge_sandwich + IntValue5;
+                                SandwichReward = UnityEngine.Random.Range(2, 4);
+                                Owner.fridge_sandwich = Owner.fridge_sandwich + SandwichReward;
                                 Owner.hack_save();
                                 Owner.StartCoroutine(Owner.say_to_me("wow.wav"));
-                                Owner.message = "+" + IntValue5 + " " + Owner.SANDWICH;
+                                Owner.message = "+" + SandwichReward + " " + Owner.SANDWICH;
                             }
-                            if (IntValue1 == 5)
+                            if (RewardKind == 5)
                             {
                                 BurgerReward = UnityEngine.Random.Range(2, 4);
                                 Owner.fridge_burger = Owner.fridge_burger + BurgerReward;
@@ -126,7 +126,7 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
                                 Owner.StartCoroutine(Owner.say_to_me("wow.wav"));
                                 Owner.message = "+" + BurgerReward + " " + Owner.BURGER;
                             }
-                            if (IntValue1 == 6)
+                            if (RewardKind == 6)
                             {
                                 ChocolateReward = UnityEngine.Random.Range(1, 2);
                                 Owner.fridge_chocolate = Owner.fridge_chocolate + ChocolateReward;
@@ -396,14 +396,14 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
                     {
                         Owner.StartCoroutine(Owner.energy_add(1, 6));
                         Owner.StartCoroutine(Owner.play_add(1, 7));
-                        FirstEyeScaleY = 0.088487f;
-                        FirstEyeScale = Owner.leftEye.transform.localScale;
-                        FirstEyeScale.y = FirstEyeScaleY;
-                        Owner.leftEye.transform.localScale = FirstEyeScale;
-                        FloatValue2 = 0.088487f;
-                        SecondEyeScale = Owner.rightEye.transform.localScale;
-                        SecondEyeScale.y = FloatValue2;
-                        Owner.rightEye.transform.localScale = SecondEyeScale;
+                        LeftEyeScaleY = 0.088487f;
+                        LeftEyeScale = Owner.leftEye.transform.localScale;
+                        LeftEyeScale.y = LeftEyeScaleY;
+                        Owner.leftEye.transform.localScale = LeftEyeScale;
+                        RightEyeScaleY = 0.088487f;
+                        RightEyeScale = Owner.rightEye.transform.localScale;
+                        RightEyeScale.y = RightEyeScaleY;
+                        Owner.rightEye.transform.localScale = RightEyeScale;
                         Owner.Zzz.GetComponent<UnityEngine.Renderer>().enabled = true;
                     }
                 }
@@ -961,11 +961,11 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
         internal sealed partial class ControllerHitEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
 
-            internal int IntValue1, IntValue2, IntValue3, IntValue5, EggReward, BurgerReward, ChocolateReward;
+            internal int RewardKind, MoneyReward, PizzaReward, SandwichReward, EggReward, BurgerReward, ChocolateReward;
 
-            internal float FirstEyeScaleY, FloatValue2;
+            internal float LeftEyeScaleY, RightEyeScaleY;
 
-            internal UnityEngine.Vector3 FirstEyeScale, SecondEyeScale;
+            internal UnityEngine.Vector3 LeftEyeScale, RightEyeScale;
 
             internal UnityEngine.ControllerColliderHit Hit;
 

@@ -10,11 +10,11 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
         [System.Serializable]
         internal sealed class SpeechEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal VirtualPet Pou2;
+            internal VirtualPet Owner;
 
-            public SpeechEnumerator(VirtualPet self_)
+            public SpeechEnumerator(VirtualPet owner)
             {
-                Pou2 = self_;
+                Owner = owner;
             }
 
             public override bool MoveNext()
@@ -28,69 +28,69 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 
                     case 2:
                     {
-                        Pou2.StartCoroutine(Pou2.say_to_me("hungry.wav"));
+                        Owner.StartCoroutine(Owner.say_to_me("hungry.wav"));
                         return Yield(3, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 3:
                     {
-                        Pou2.one_speak = true;
+                        Owner.one_speak = true;
                         return SayStupid();
                     }
 
                     case 4:
                     {
-                        Pou2.StartCoroutine(Pou2.say_to_me("stupid.wav"));
+                        Owner.StartCoroutine(Owner.say_to_me("stupid.wav"));
                         return Yield(5, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 5:
                     {
-                        Pou2.one_speak = true;
+                        Owner.one_speak = true;
                         return SayBoring();
                     }
 
                     case 6:
                     {
-                        Pou2.StartCoroutine(Pou2.say_to_me("boring.wav"));
+                        Owner.StartCoroutine(Owner.say_to_me("boring.wav"));
                         return Yield(7, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 7:
                     {
-                        Pou2.one_speak = true;
+                        Owner.one_speak = true;
                         return SaySick();
                     }
 
                     case 8:
                     {
-                        Pou2.StartCoroutine(Pou2.say_to_me("sick.wav"));
+                        Owner.StartCoroutine(Owner.say_to_me("sick.wav"));
                         return Yield(9, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 9:
                     {
-                        Pou2.one_speak = true;
+                        Owner.one_speak = true;
                         return Finish();
                     }
                 }
 
-                if (!Pou2.can_speak)
+                if (!Owner.can_speak)
                 {
                     return Stop();
                 }
 
-                Pou2.can_speak = false;
-                Pou2.speak_random = UnityEngine.Random.Range(1, 5);
-                if (!Pou2.one_speak)
+                Owner.can_speak = false;
+                Owner.speak_random = UnityEngine.Random.Range(1, 5);
+                if (!Owner.one_speak)
                 {
                     return Stop();
                 }
 
-                Pou2.one_speak = false;
-                if (Pou2.speak_random == 1)
+                Owner.one_speak = false;
+                if (Owner.speak_random == 1)
                 {
-                    Pou2.StartCoroutine(Pou2.say_to_me("im.wav"));
+                    Owner.StartCoroutine(Owner.say_to_me("im.wav"));
                     return Yield(2, new UnityEngine.WaitForSeconds(1f));
                 }
 
@@ -99,40 +99,40 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 
             private bool SayStupid()
             {
-                if (Pou2.speak_random != 2)
+                if (Owner.speak_random != 2)
                 {
                     return SayBoring();
                 }
 
-                Pou2.StartCoroutine(Pou2.say_to_me("youare.wav"));
+                Owner.StartCoroutine(Owner.say_to_me("youare.wav"));
                 return Yield(4, new UnityEngine.WaitForSeconds(1f));
             }
 
             private bool SayBoring()
             {
-                if (Pou2.speak_random != 3)
+                if (Owner.speak_random != 3)
                 {
                     return SaySick();
                 }
 
-                Pou2.StartCoroutine(Pou2.say_to_me("im.wav"));
+                Owner.StartCoroutine(Owner.say_to_me("im.wav"));
                 return Yield(6, new UnityEngine.WaitForSeconds(1f));
             }
 
             private bool SaySick()
             {
-                if (Pou2.speak_random != 4)
+                if (Owner.speak_random != 4)
                 {
                     return Finish();
                 }
 
-                Pou2.StartCoroutine(Pou2.say_to_me("im.wav"));
+                Owner.StartCoroutine(Owner.say_to_me("im.wav"));
                 return Yield(8, new UnityEngine.WaitForSeconds(1f));
             }
 
             private bool Finish()
             {
-                Pou2.can_speak = true;
+                Owner.can_speak = true;
                 return Stop();
             }
 
@@ -147,26 +147,26 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
     [System.Serializable]
     internal sealed class IdleGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal VirtualPet Pou3;
+        internal VirtualPet Owner;
 
-        public IdleGenerator(VirtualPet self_)
+        public IdleGenerator(VirtualPet owner)
         {
-            Pou3 = self_;
+            Owner = owner;
         }
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new IdleEnumerator(Pou3);
+            return new IdleEnumerator(Owner);
         }
 
         [System.Serializable]
         internal sealed class IdleEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal VirtualPet Pou4;
+            internal VirtualPet Owner;
 
-            public IdleEnumerator(VirtualPet self_)
+            public IdleEnumerator(VirtualPet owner)
             {
-                Pou4 = self_;
+                Owner = owner;
             }
 
             public override bool MoveNext()
@@ -180,36 +180,36 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 
                     case 2:
                     {
-                        Pou4.one_idle = true;
+                        Owner.one_idle = true;
                         YieldDefault(1);
                         return false;
                     }
                 }
 
-                Pou4.StartCoroutine(Pou4.Time_Play_Game());
-                if (!Pou4.one_idle)
+                Owner.StartCoroutine(Owner.Time_Play_Game());
+                if (!Owner.one_idle)
                 {
                     YieldDefault(1);
                     return false;
                 }
 
-                Pou4.one_idle = false;
-                Pou4.wear_me();
-                Pou4.Pou_fat_overclock();
-                Pou4.menu_school2();
-                Pou4.Check_ill();
-                Pou4.StartCoroutine(Pou4.Blink());
-                Pou4.Pou_prosto();
-                Pou4.Camera_change();
-                Pou4.Rec_Update();
-                Pou4.StartCoroutine(Pou4.Fart());
-                Pou4.StartCoroutine(Pou4.say_what_feel());
-                Pou4.vibrations_real();
-                Pou4.Next_Place();
-                Pou4.Pou_position();
-                Pou4.ball_position();
-                Pou4.distance_ball = UnityEngine.Vector3.Distance(Pou4.ball.position, Pou4.PetTransform.position);
-                return Yield(2, new UnityEngine.WaitForSeconds(Pou4.wait_collision));
+                Owner.one_idle = false;
+                Owner.wear_me();
+                Owner.Pou_fat_overclock();
+                Owner.menu_school2();
+                Owner.Check_ill();
+                Owner.StartCoroutine(Owner.Blink());
+                Owner.Pou_prosto();
+                Owner.Camera_change();
+                Owner.Rec_Update();
+                Owner.StartCoroutine(Owner.Fart());
+                Owner.StartCoroutine(Owner.say_what_feel());
+                Owner.vibrations_real();
+                Owner.Next_Place();
+                Owner.Pou_position();
+                Owner.ball_position();
+                Owner.distance_ball = UnityEngine.Vector3.Distance(Owner.ball.position, Owner.PetTransform.position);
+                return Yield(2, new UnityEngine.WaitForSeconds(Owner.wait_collision));
             }
         }
     }
@@ -217,26 +217,26 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
     [System.Serializable]
     internal sealed class TvScreenGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal VirtualPet Pou5;
+        internal VirtualPet Owner;
 
-        public TvScreenGenerator(VirtualPet self_)
+        public TvScreenGenerator(VirtualPet owner)
         {
-            Pou5 = self_;
+            Owner = owner;
         }
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new TvScreenEnumerator(Pou5);
+            return new TvScreenEnumerator(Owner);
         }
 
         [System.Serializable]
         internal sealed class TvScreenEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal VirtualPet Pou6;
+            internal VirtualPet Owner;
 
-            public TvScreenEnumerator(VirtualPet self_)
+            public TvScreenEnumerator(VirtualPet owner)
             {
-                Pou6 = self_;
+                Owner = owner;
             }
 
             public override bool MoveNext()
@@ -250,40 +250,40 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 
                     case 2:
                     {
-                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.TvFrame2;
+                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Owner.TvFrame2;
                         return Yield(3, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 3:
                     {
-                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.TvFrame3;
+                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Owner.TvFrame3;
                         return Yield(4, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 4:
                     {
-                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.TvFrame4;
+                        UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Owner.TvFrame4;
                         return Yield(5, new UnityEngine.WaitForSeconds(1f));
                     }
 
                     case 5:
                     {
-                        Pou6.StartCoroutine(Pou6.play_add(1, 1));
-                        Pou6.one_tv = true;
+                        Owner.StartCoroutine(Owner.play_add(1, 1));
+                        Owner.one_tv = true;
                         YieldDefault(1);
                         return false;
                     }
                 }
 
-                if (!Pou6.one_tv)
+                if (!Owner.one_tv)
                 {
                     YieldDefault(1);
                     return false;
                 }
 
-                Pou6.one_tv = false;
-                Pou6.StartCoroutine(Pou6.say_to_me("im.wav"));
-                UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Pou6.TvFrame1;
+                Owner.one_tv = false;
+                Owner.StartCoroutine(Owner.say_to_me("im.wav"));
+                UnityEngine.GameObject.Find("TV-ekran").GetComponent<UnityEngine.Renderer>().material.mainTexture = Owner.TvFrame1;
                 return Yield(2, new UnityEngine.WaitForSeconds(1f));
             }
         }
@@ -293,17 +293,17 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
     internal sealed partial class FileSoundGenerator : Boo.Lang.GenericGenerator<object>
     {
         internal string FileName;
-        internal VirtualPet Pou7;
+        internal VirtualPet Owner;
 
-        public FileSoundGenerator(string @file, VirtualPet self_)
+        public FileSoundGenerator(string @file, VirtualPet owner)
         {
             FileName = @file;
-            Pou7 = self_;
+            Owner = owner;
         }
 
         public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
         {
-            return new FileSoundEnumerator(FileName, Pou7);
+            return new FileSoundEnumerator(FileName, Owner);
         }
 
         [System.Serializable]
@@ -311,18 +311,13 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
         {
             internal string Path;
             internal UnityEngine.WWW Loader;
-            internal int Frame;
-            internal float Timer;
-            internal UnityEngine.Vector3 Origin;
-            internal float Distance;
-            internal UnityEngine.Vector3 Target;
             internal string FileName;
-            internal VirtualPet Pou8;
+            internal VirtualPet Owner;
 
-            public FileSoundEnumerator(string @file, VirtualPet self_)
+            public FileSoundEnumerator(string @file, VirtualPet owner)
             {
                 FileName = @file;
-                Pou8 = self_;
+                Owner = owner;
             }
 
             public override bool MoveNext()
@@ -336,16 +331,16 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 
                     case 2:
                     {
-                        Pou8.sound = Loader.GetAudioClip();
-                        Pou8.GetComponent<UnityEngine.AudioSource>().pitch = 1f;
-                        Pou8.GetComponent<UnityEngine.AudioSource>().PlayOneShot(Pou8.sound, 1f / Pou8.GetComponent<UnityEngine.AudioSource>().volume);
+                        Owner.sound = Loader.GetAudioClip();
+                        Owner.GetComponent<UnityEngine.AudioSource>().pitch = 1f;
+                        Owner.GetComponent<UnityEngine.AudioSource>().PlayOneShot(Owner.sound, 1f / Owner.GetComponent<UnityEngine.AudioSource>().volume);
                         YieldDefault(1);
                         return false;
                     }
                 }
 
                 Path = "file://" + UnityEngine.Application.temporaryCachePath + "/" + FileName;
-                Pou8.GetComponent<UnityEngine.AudioSource>().Stop();
+                Owner.GetComponent<UnityEngine.AudioSource>().Stop();
                 Loader = new UnityEngine.WWW(Path);
                 return Yield(2, Loader);
             }
