@@ -4,7 +4,7 @@ using System.Collections;
 
 public partial class VirtualPet : MonoBehaviour
 {
-public virtual void ShowHat10()
+public virtual void czapka10_on()
 {
 	GameObject.Find("Czapka10-1").GetComponent<Renderer>().enabled = true;
 	GameObject.Find("Czapka10-2").GetComponent<Renderer>().enabled = true;
@@ -176,7 +176,7 @@ public virtual IEnumerator ToggleLights()
 	}	
 }
 
-public virtual void TurnLightsOn()
+public virtual void Wlacznik_on()
 {
 	Pointlight1.GetComponent<Light>().enabled = true;
 	Pointlight2.GetComponent<Light>().enabled = true;
@@ -373,7 +373,7 @@ public virtual void wear_me()
 	}
 	if(I_have_czapka10 == 1)
 	{
-		ShowHat10();
+		czapka10_on();
 	}
 	if(I_have_okular == 1)
 	{

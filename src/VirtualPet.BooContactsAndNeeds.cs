@@ -311,7 +311,7 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
                 if (Hit.gameObject.tag == "czapka10")
                 {
                     Owner.menu_shop_czapka10 = true;
-                    Owner.ShowHat10();
+                    Owner.czapka10_on();
                 }
                 else
                 {

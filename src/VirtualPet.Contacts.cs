@@ -553,7 +553,7 @@ public partial class VirtualPet : MonoBehaviour
             if (hit.gameObject.tag == "czapka10")
             {
                 menu_shop_czapka10 = true;
-                ShowHat10();
+                czapka10_on();
             }
             else
             {

@@ -326,7 +326,7 @@ GUI.Box(new Rect((Screen.width*50/100),(Screen.height*25/100),(Screen.width*45/1
 }
 if (menu_wlacznik == yes) {
 if (GUI.Button (new Rect ((Screen.width * 30/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), "ON", Butt_Green)){
-TurnLightsOn(); }
+Wlacznik_on(); }
 if (GUI.Button (new Rect ((Screen.width * 60/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), "OFF", Butt_Green)){
 Wlacznik_off();  }
 }
