@@ -90,8 +90,7 @@ public virtual void wasik_off()
 
 public virtual IEnumerator Fart()
 {
-	bool one = true;
-	if (oneSayFart == one)
+	if (oneSayFart)
 	{
 		oneSayFart = false;
 		yield return new WaitForSeconds(UnityEngine.Random.Range(30, 120));
@@ -102,23 +101,22 @@ public virtual IEnumerator Fart()
 
 public virtual IEnumerator one_shit()
 {
-bool www = true;
-	if (can_speak_now == www)
+	if (can_speak_now)
 	{
 	StartCoroutine(say_to_me("fart.wav"));
-	(PetTransform).transform.position = new Vector3(PetTransform.transform.position.x, PetTransform.transform.position.y + 0.9f, PetTransform.transform.position.z);
+	PetTransform.position = new Vector3(PetTransform.position.x, PetTransform.position.y + 0.9f, PetTransform.position.z);
 	Instantiate(objectToSpawn, PlaceSpawn.transform.position, Quaternion.identity);
-	yield return new WaitForSeconds((float) 1);
+	yield return new WaitForSeconds(1);
 	StartCoroutine(say_to_me("ofuck.wav"));
-	yield return new WaitForSeconds((float) 2);
+	yield return new WaitForSeconds(2);
 	food -= 3;
 	hack_save();
 	}
 	else
 	{
-			(PetTransform).transform.position = new Vector3(PetTransform.transform.position.x, PetTransform.transform.position.y + 0.9f, PetTransform.transform.position.z);
+			PetTransform.position = new Vector3(PetTransform.position.x, PetTransform.position.y + 0.9f, PetTransform.position.z);
 		Instantiate(objectToSpawn, PlaceSpawn.transform.position, Quaternion.identity);
-		yield return new WaitForSeconds((float) 1);
+		yield return new WaitForSeconds(1);
 		food -= 3;
 		hack_save();
 	}
@@ -126,34 +124,31 @@ bool www = true;
 
 public virtual IEnumerator SayNo()
 {
-	bool w = true;
-	if (oneSayNo == w)
+	if (oneSayNo)
 	{
 		oneSayNo = false;
 		StartCoroutine(say_to_me("no.wav"));
-		yield return new WaitForSeconds((float) 2);
+		yield return new WaitForSeconds(2);
 		oneSayNo = true;
 	}
 }
 
 public virtual IEnumerator SayPoor()
 {
-	bool r = true;
-	if (oneSayPoor == r)
+	if (oneSayPoor)
 	{
 		oneSayPoor = false;
 		StartCoroutine(say_to_me("im.wav"));
-		yield return new WaitForSeconds((float) 1);
+		yield return new WaitForSeconds(1);
 		StartCoroutine(say_to_me("poor.wav"));
-		yield return new WaitForSeconds((float) 2);
+		yield return new WaitForSeconds(2);
 		oneSayPoor = true;
 	}
 }
 
 public virtual IEnumerator ToggleLights()
 {
-	bool on = true;
-	if (SwitchOn == on)
+	if (SwitchOn)
 	{
 		SwitchOn = false;
 		Pointlight1.GetComponent<Light>().enabled = !Pointlight1.GetComponent<Light>().enabled;
@@ -171,7 +166,7 @@ public virtual IEnumerator ToggleLights()
 		Pointlight13.GetComponent<Light>().enabled = !Pointlight13.GetComponent<Light>().enabled;
 		Pointlight14.GetComponent<Light>().enabled = !Pointlight14.GetComponent<Light>().enabled;
 		Pointlight15.GetComponent<Light>().enabled = !Pointlight15.GetComponent<Light>().enabled;
-		yield return new WaitForSeconds((float) 3);
+		yield return new WaitForSeconds(3);
 		SwitchOn = true;
 	}	
 }
@@ -216,12 +211,11 @@ public virtual void Wlacznik_off()
 
 public virtual IEnumerator play_add(int play_point, int play_time_delay)
 {
-	bool on = true;
-	if(play_one == on)
+	if(play_one)
 	{
 		play_one = false;
 	play += play_point;
-	yield return new WaitForSeconds((float) play_time_delay);
+	yield return new WaitForSeconds(play_time_delay);
 	hack_save();
 	play_one = true;
 	}
@@ -229,25 +223,23 @@ public virtual IEnumerator play_add(int play_point, int play_time_delay)
 
 public virtual IEnumerator energy_add(int energy_point, int energy_time_delay)
 {
-	bool on = true;
-	if(energy_one == on)
+	if(energy_one)
 	{
 		energy_one = false;
 	energy += energy_point;
-	yield return new WaitForSeconds((float) energy_time_delay);
+	yield return new WaitForSeconds(energy_time_delay);
 	hack_save();
 	energy_one = true;
 	}
 }
 
-public virtual IEnumerator OneSound(AudioClip name,float volume, float time_sound)
+public virtual IEnumerator OneSound(AudioClip clip,float volume, float time_sound)
 {
-	bool zero = true;
-	if (one_sound_on == zero)
+	if (one_sound_on)
 	{
 		one_sound_on = false;
-			ball.GetComponent<AudioSource>().PlayOneShot(name, volume/GetComponent<AudioSource>().volume);
-		yield return new WaitForSeconds((float) time_sound);
+			ball.GetComponent<AudioSource>().PlayOneShot(clip, volume/GetComponent<AudioSource>().volume);
+		yield return new WaitForSeconds(time_sound);
 			one_sound_on = true;
 	}
 }
@@ -255,17 +247,16 @@ public virtual IEnumerator OneSound(AudioClip name,float volume, float time_soun
 public virtual IEnumerator learn_word(string file)
 {
 	pstrFilename = Application.temporaryCachePath + "/" + file;
-	bool zero = true;
-	if (MicEnabled == zero)
+	if (MicEnabled)
 	{
 		MicEnabled = false;
 		float time = 2.5f;
 		float speed = 1;
 		GameObject.Find("Tablica-say").GetComponent<Renderer>().enabled = true;
-		GetComponent<AudioSource>().clip = Microphone.Start(null, false, (int) time, 44100);
+		GetComponent<AudioSource>().clip = Microphone.Start(null, false, (int) time, pintOutputRate);
 		say_word = -1;
 		menu_school = false;
-		yield return new WaitForSeconds((float) time);
+		yield return new WaitForSeconds(time);
 		say_word = 1;
 		menu_school = true;
 		GetComponent<AudioSource>().pitch = speed;
@@ -277,9 +268,9 @@ public virtual IEnumerator learn_word(string file)
 		for(i = 0; i < 8; i++)
 		{
 		GameObject.Find("Jezyk").transform.localScale = new Vector3 (GameObject.Find("Jezyk").transform.localScale.x, 0.1906909f, GameObject.Find("Jezyk").transform.localScale.z);
-				yield return new WaitForSeconds((float) 0.1f);
+				yield return new WaitForSeconds(0.1f);
 		GameObject.Find("Jezyk").transform.localScale = new Vector3 (GameObject.Find("Jezyk").transform.localScale.x, 0.10487f, GameObject.Find("Jezyk").transform.localScale.z);
-				yield return new WaitForSeconds((float) 0.1f);
+				yield return new WaitForSeconds(0.1f);
 			
 		}
 		MicEnabled = true;
@@ -288,44 +279,43 @@ public virtual IEnumerator learn_word(string file)
 
 public virtual IEnumerator speak()
 {
-	bool one = true;
-	if (can_speak == one)
+	if (can_speak)
 	{
 		can_speak = false;
 			speak_random = UnityEngine.Random.Range(1, 5);
-		if(one_speak == one)
+		if(one_speak)
 		{
 			one_speak = false;
 			if(speak_random == 1)
 			{
 				StartCoroutine(say_to_me("im.wav"));
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				StartCoroutine(say_to_me("hungry.wav"));
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				one_speak = true;
 			}
 			if(speak_random == 2)
 			{
 				StartCoroutine(say_to_me("youare.wav"));
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				StartCoroutine(say_to_me("stupid.wav"));
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				one_speak = true;
 			}
 			if(speak_random == 3)
 			{
 				StartCoroutine(say_to_me("im.wav"));
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				StartCoroutine(say_to_me("boring.wav"));
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				one_speak = true;
 			}
 			if(speak_random == 4)
 			{
 				StartCoroutine(say_to_me("im.wav"));
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				StartCoroutine(say_to_me("sick.wav"));
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				one_speak = true;
 			}
 			can_speak = true;
@@ -399,9 +389,9 @@ public virtual void wear_me()
 
 public virtual void Pou_position()
 {
-	if(PetTransform.transform.position.y < -10)
+	if(PetTransform.position.y < -10)
 	{
-		(PetTransform).transform.position = new Vector3(2, 0, 3);
+		PetTransform.position = new Vector3(2, 0, 3);
 		StartCoroutine(play_sound(WowSound));
 		StartCoroutine(dead_pou());
 	}
@@ -411,7 +401,7 @@ public virtual void ball_position()
 {
 	if(ball.transform.position.y < -10 || ball.transform.position.x > -10.5f || ball.transform.position.x < -18)
 	{
-		(ball).transform.position = new Vector3(-14.76657f + UnityEngine.Random.Range(-1, 1), -2.82094f + UnityEngine.Random.Range(-1, 1), 5 + UnityEngine.Random.Range(-1, 1));
+		ball.position = new Vector3(-14.76657f + UnityEngine.Random.Range(-1, 1), -2.82094f + UnityEngine.Random.Range(-1, 1), 5 + UnityEngine.Random.Range(-1, 1));
 		GameObject.Find("Ball").GetComponent<AudioSource> ().clip = gwizdek_sound;
 		GameObject.Find("Ball").GetComponent<AudioSource> ().PlayOneShot(gwizdek_sound, 0.4f/GetComponent<AudioSource>().volume);
 		hack_save();
@@ -424,8 +414,8 @@ public virtual void ball_position()
 		hack_save();
 		GameObject.Find("GUI_Money").GetComponent<GUIText>().text = ""+money;
 		StartCoroutine(say_to_me("wow.wav"));
-		((TextMesh) GameObject.Find("Goal_scores").GetComponent(typeof(TextMesh))).text = ""+goal_scores;
-		(ball).transform.position = new Vector3(-14.76657f + UnityEngine.Random.Range(-1, 1), -2.82094f + UnityEngine.Random.Range(-1, 1), 5 + UnityEngine.Random.Range(-1, 1));
+		GameObject.Find("Goal_scores").GetComponent<TextMesh>().text = ""+goal_scores;
+		ball.position = new Vector3(-14.76657f + UnityEngine.Random.Range(-1, 1), -2.82094f + UnityEngine.Random.Range(-1, 1), 5 + UnityEngine.Random.Range(-1, 1));
 	}
 }
 
@@ -489,8 +479,7 @@ public virtual void Pou_fat_overclock()
 
 public virtual void menu_school2()
 {
-	bool on = true;
-	if(menu_school == on)
+	if(menu_school)
 	{
 		learn_on = true;
 		can_speak_now = false;
@@ -504,37 +493,36 @@ public virtual void menu_school2()
 
 public virtual void Pou_prosto()
 {
-		(PetTransform).transform.eulerAngles = new Vector3(0, 0, 0);
+		PetTransform.eulerAngles = new Vector3(0, 0, 0);
 }
 
 public virtual void Next_Place()
 {
-	bool on = true;
-	if(go_jump_place == on)
+	if(go_jump_place)
 	{
 		go_jump_place = false;
 	if(jump_place == 1)
-		(PetTransform).transform.position = new Vector3(-1, -2, 3);
+		PetTransform.position = new Vector3(-1, -2, 3);
 	if(jump_place == 2)
-		(PetTransform).transform.position = new Vector3(5, -2, 4);
+		PetTransform.position = new Vector3(5, -2, 4);
 	if(jump_place == 3)
-		(PetTransform).transform.position = new Vector3(1, 1.5f, 3);
+		PetTransform.position = new Vector3(1, 1.5f, 3);
 	if(jump_place == 4)
-		(PetTransform).transform.position = new Vector3(7, 1.5f, 3);
+		PetTransform.position = new Vector3(7, 1.5f, 3);
 	if(jump_place == 5)
-		(PetTransform).transform.position = new Vector3(-1, 5, 3);
+		PetTransform.position = new Vector3(-1, 5, 3);
 	if(jump_place == 6)
-		(PetTransform).transform.position = new Vector3(-14, -2, 6);
+		PetTransform.position = new Vector3(-14, -2, 6);
 	if(jump_place == 7)
-		(PetTransform).transform.position = new Vector3(22, -2, 9);
+		PetTransform.position = new Vector3(22, -2, 9);
 	if(jump_place == 8)
-		(PetTransform).transform.position = new Vector3(55, -2, 14);
+		PetTransform.position = new Vector3(55, -2, 14);
 	if(jump_place == 9)
-		(PetTransform).transform.position = new Vector3(80, -2, 6);
+		PetTransform.position = new Vector3(80, -2, 6);
 	if(jump_place == 10)
-		(PetTransform).transform.position = new Vector3(103, -2, 2);
+		PetTransform.position = new Vector3(103, -2, 2);
 	if(jump_place == 11)
-		(PetTransform).transform.position = new Vector3(-25, -3, 7);
+		PetTransform.position = new Vector3(-25, -3, 7);
 	}
 }
 

@@ -920,7 +920,7 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
                         RecordSeconds = 2.5f;
                         RecordVolume = 1f;
                         UnityEngine.GameObject.Find("Tablica-say").GetComponent<UnityEngine.Renderer>().enabled = true;
-                        Owner.GetComponent<UnityEngine.AudioSource>().clip = UnityEngine.Microphone.Start(null, false, (int)RecordSeconds, 44100);
+                        Owner.GetComponent<UnityEngine.AudioSource>().clip = UnityEngine.Microphone.Start(null, false, (int)RecordSeconds, Owner.pintOutputRate);
                         Owner.say_word = -1;
                         Owner.menu_school = false;
                         return Yield(2, new UnityEngine.WaitForSeconds(RecordSeconds));

@@ -12,7 +12,7 @@ public partial class VirtualPet : MonoBehaviour
         UnityEngine.GameObject.Find("GUI_Money").GetComponent<UnityEngine.GUIText>().text = string.Empty + money;
         UnityEngine.GameObject.Find("GUI_Level").GetComponent<UnityEngine.GUIText>().text = string.Empty + level;
         UnityEngine.GameObject.Find("GUI_Day").GetComponent<UnityEngine.GUIText>().text = string.Empty + durationInstall.Days.ToString("00");
-        ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Goal_scores").GetComponent(typeof(UnityEngine.TextMesh))).text = string.Empty + goal_scores;
+        UnityEngine.GameObject.Find("Goal_scores").GetComponent<UnityEngine.TextMesh>().text = string.Empty + goal_scores;
         GUI_Health2.GetComponent<UnityEngine.GUIText>().text = string.Empty + health;
         int percent = (Screen.width + Screen.height) * 2 / 3 * 7 / 100;
 

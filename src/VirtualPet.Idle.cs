@@ -5,11 +5,10 @@ public partial class VirtualPet : MonoBehaviour {
 	
 	//////////////////////////////////////////////////////////
 	public IEnumerator IdleCycle(){
-		var once = true;
 //******
 		StartCoroutine(Time_Play_Game());
 //******
-		if(one_idle==once){
+		if(one_idle){
 			one_idle=false;
 //******
 			wear_me();
@@ -34,8 +33,7 @@ public partial class VirtualPet : MonoBehaviour {
 	}//koniec IdleCycle
 	//////////////////////////////////////////////////////
 	public IEnumerator Adds(){	
-		var once = true;
-		if(one_adds==once){
+		if(one_adds){
 			one_adds=false;
 			//komercha
 			admob.ShowBanner();//uruchamiam reklame w
@@ -47,15 +45,13 @@ public partial class VirtualPet : MonoBehaviour {
 	}//koniec Adds
 /////////////////////////////////////////////////////////////////
 	public virtual void vibrations_real(){
-		var once = true;
-		if(vibrationOn==once){
+		if(vibrationOn){
     		Handheld.Vibrate();
 		}
 	}//koniec vibrations_real
 ////////////////////////////////////////////////////////////////////
 	 public virtual void Rec_Update(){
-		var once = true;
-		if(pbooOutput==once){
+		if(pbooOutput){
 			if(!GetComponent<AudioSource>().isPlaying){
 				pbooOutput=false;//stopMicrophone
 				WriteHeader();
@@ -64,10 +60,9 @@ public partial class VirtualPet : MonoBehaviour {
 	}//koniec Rec_Update
 //////////////////////////////////////////////////////////////
 	public virtual IEnumerator QQuit() {
-		var @do = true;
 		if ((Input.GetKeyDown (KeyCode.Escape)) ){	
 			Debug.Log("*****live.js - esc");
-			if(can_quit==@do){
+			if(can_quit){
 				Debug.Log("*****live.js - quit,load level 2");
 				yield return new WaitForSeconds(0.5f);
 				
@@ -87,11 +82,10 @@ public partial class VirtualPet : MonoBehaviour {
 	}//koniec QQuit
 //////////////////////////////////////////////////////////////
 	public virtual IEnumerator Blink() {
-		var ajm = true;
 		Vector3 scale;
 		if(!sleep_now){
 			if(energy>20){
-				if(blinkReady==ajm){
+				if(blinkReady){
 					blinkReady=false;
 					yield return new WaitForSeconds(Random.Range(1,6));
 				                scale=leftEye.transform.localScale; scale.y=0.1324217f; leftEye.transform.localScale=scale;
@@ -102,7 +96,7 @@ public partial class VirtualPet : MonoBehaviour {
 					blinkReady=true;
 				}
 			}else{
-				if(blinkReady==ajm){
+				if(blinkReady){
 					blinkReady=false;
 					yield return new WaitForSeconds(Random.Range(1,1));
 				                scale=leftEye.transform.localScale; scale.y=0.088487f; leftEye.transform.localScale=scale;
@@ -166,8 +160,7 @@ public partial class VirtualPet : MonoBehaviour {
 	}//koniec Camera_change
 ///////////////////////////////////////////////////////////
 	public virtual IEnumerator MessageClear() {
-		var once = true;
-		if(one_message==once){
+		if(one_message){
 			one_message=false;
 			yield return new WaitForSeconds(6);
 			message=string.Empty;

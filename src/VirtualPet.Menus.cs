@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class VirtualPet : MonoBehaviour {
 public virtual void OnGUI(){
-bool yes = true;
 if(message == string.Empty) {
 
 } else {
@@ -281,7 +280,7 @@ if (GUI.Button (new Rect ((Screen.width * 0/100), (Screen.height * 00/100)-(0*de
 menu_secret = "menu";
 menu_secret_kind = ""; }
 }
-if (menu_tv == yes) {
+if (menu_tv) {
 StartCoroutine (tv_watch ()); }
 if (main_menu == 1) {
 if (GUI.Button (new Rect ((Screen.width * 20/100), (Screen.height * 17/100), (Screen.width * 15 / 100), (Screen.height * 8/ 100)), "CAM", Butt_Black)){
@@ -315,7 +314,7 @@ PlayerPrefs.SetString ("pou_email", pou_email);
 PlayerPrefs.SetString ("pou_password", pou_password);}
 }
 }
-if (menu_name == yes) {
+if (menu_name) {
 GUI.Box(new Rect((Screen.width*5/100),(Screen.height*25/100),(Screen.width*34/100),(Screen.height*15/100)),NAME_TRANSLATE, Butt_Black2);
 pou_name = GUI.TextField (new Rect ((Screen.width * 7/100), (Screen.height * 30/100), (Screen.width * 30/ 100), (Screen.height * 7 / 100)), pou_name , 15);
 GUI.Box(new Rect((Screen.width*5/100),(Screen.height*45/100),(Screen.width*34/100),(Screen.height*15/100)),"E-MAIL", Butt_Black2);
@@ -324,29 +323,29 @@ GUI.Box(new Rect((Screen.width*5/100),(Screen.height*65/100),(Screen.width*34/10
 pou_password = GUI.TextField (new Rect ((Screen.width * 7/100), (Screen.height * 72/100), (Screen.width * 30/ 100), (Screen.height * 7 / 100)), pou_password , 15);
 GUI.Box(new Rect((Screen.width*50/100),(Screen.height*25/100),(Screen.width*45/100),(Screen.height*55/100)),STATS + "\n" + "LEVEL: " + level + "\n" + AGE+durationInstall.Days.ToString("000")+"d, "+durationInstall.Hours.ToString("00")+"h "+durationInstall.Minutes.ToString("00")+"m" + "\n" + game_starts+game_run + "\n" + playing_time+time_carre_pou+"m" + "\n" + last_visit+"" + durationSleepApp.Days.ToString("00")+"d, "+durationSleepApp.Hours.ToString("00")+"h "+durationSleepApp.Minutes.ToString("00")+"min" + "\n\n" + shit_clear+this.shit + "\n" + GOAL+goal_scores + "\n" + coin_found+find_coin + "\n" + mole_found+krecik_found + "\n" + bad_reply+bad_answer + "\n" + good_reply+good_answer, Butt_Black2);
 }
-if (menu_wlacznik == yes) {
+if (menu_wlacznik) {
 if (GUI.Button (new Rect ((Screen.width * 30/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), "ON", Butt_Green)){
 Wlacznik_on(); }
 if (GUI.Button (new Rect ((Screen.width * 60/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), "OFF", Butt_Green)){
 Wlacznik_off();  }
 }
-if (menu_game == yes) {
+if (menu_game) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 25 / 100), (Screen.height * 10/ 100)), "DOWNLOAD", Butt_Green)){
 Application.OpenURL ("market://details?id=com.minonor.zombieboy"); }
 }
-if (menu_red_button == yes) {
+if (menu_red_button) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 25 / 100), (Screen.height * 10/ 100)), "DOWNLOAD", Butt_Green)){
 Application.OpenURL ("market://details?id=com.minonor.redbutton"); }
 }
-if (menu_potaty_vs_shit == yes) {
+if (menu_potaty_vs_shit) {
 if (GUI.Button (new Rect ((Screen.width * 30/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 45 / 100), (Screen.height * 10/ 100)), "Potaty vs Angry Shit", Butt_Green)){
 Application.OpenURL ("market://details?id=com.quavabex.potatyshit"); }
 }
-if (menu_flappy == yes) {
+if (menu_flappy) {
 if (GUI.Button (new Rect ((Screen.width * 30/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 45 / 100), (Screen.height * 10/ 100)), "FLAPPY POTATY", Butt_Green)){
 Application.OpenURL ("market://details?id=com.flappypotatyame"); }
 }
-if (menu_shop_health10 == yes) {
+if (menu_shop_health10) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n19$", Butt_Green)){
 if (this.money < 19) {
 StartCoroutine (SayPoor ());
@@ -356,7 +355,7 @@ StartCoroutine (play_sound (cash_register));
 StartCoroutine (say_to_me ("ineed.wav"));
 health10 += 1;
 hack_save();} } }
-if (menu_shop_health25 == yes) {
+if (menu_shop_health25) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n30$", Butt_Green)){
 if (this.money < 30) {
 StartCoroutine (SayPoor ());
@@ -366,7 +365,7 @@ StartCoroutine (play_sound (cash_register));
 StartCoroutine (say_to_me ("ineed.wav"));
 health25 += 1;
 hack_save();} } }
-if (menu_shop_health50 == yes) {
+if (menu_shop_health50) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n50$", Butt_Green)){
 if (this.money < 50) {
 StartCoroutine (SayPoor ());
@@ -376,7 +375,7 @@ StartCoroutine (play_sound (cash_register));
 StartCoroutine (say_to_me ("ineed.wav"));
 health50 += 1;
 hack_save();} } }
-if (menu_shop_egg == yes) {
+if (menu_shop_egg) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n7$", Butt_Red)){
 if (this.money < 7) {
 StartCoroutine (SayPoor ());
@@ -386,7 +385,7 @@ StartCoroutine (play_sound (cash_register));
 fridge_egg += 1;
 hack_save();
 StartCoroutine (say_to_me ("ineed.wav"));} } }
-if (menu_shop_sandwich == yes) {
+if (menu_shop_sandwich) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n14$", Butt_Red)){
 if (this.money < 14) {
 StartCoroutine (SayPoor ());
@@ -396,7 +395,7 @@ StartCoroutine (play_sound (cash_register));
 fridge_sandwich += 1;
 StartCoroutine (say_to_me ("ineed.wav"));
 hack_save();} } }
-if (menu_shop_burger == yes) {
+if (menu_shop_burger) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n18$", Butt_Red)){
 if (this.money < 18) {
 StartCoroutine (SayPoor ());
@@ -407,7 +406,7 @@ fridge_burger += 1;
 StartCoroutine (say_to_me ("ineed.wav"));
 hack_save();
 } } }
-if (menu_shop_pizza == yes) {
+if (menu_shop_pizza) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n25$", Butt_Red)){
 if (this.money < 25) {
 StartCoroutine (SayPoor ());
@@ -418,7 +417,7 @@ fridge_pizza += 1;
 StartCoroutine (say_to_me ("ineed.wav"));
 hack_save();
 } } }
-if (menu_shop_chocolate == yes) {
+if (menu_shop_chocolate) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n22$", Butt_Red)){
 if (this.money < 22) {
 StartCoroutine (SayPoor ());
@@ -429,7 +428,7 @@ fridge_chocolate += 1;
 StartCoroutine (say_to_me ("ineed.wav"));
 hack_save();
 } } }
-if (menu_szafa == yes) {
+if (menu_szafa) {
 if (I_buy_czapka == 1) {
 if (GUI.Button (new Rect ((Screen.width * 0/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), CYLINDER+"", Butt_Violet)){
 if (I_have_czapka == 0) {I_have_czapka = 1;} else {I_have_czapka = 0;}
@@ -511,7 +510,7 @@ PetTransform.transform.position = new Vector3(55,-2,14);//ustawienie
 }
 }
 }
-if (menu_shop_czapka == yes) {
+if (menu_shop_czapka) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -526,7 +525,7 @@ PlayerPrefs.SetInt("I_have_czapka",I_have_czapka);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka2 == yes) {
+if (menu_shop_czapka2) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -561,7 +560,7 @@ PlayerPrefs.SetInt("I_have_czapka2",I_have_czapka2);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka3 == yes) {
+if (menu_shop_czapka3) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -596,7 +595,7 @@ PlayerPrefs.SetInt("I_have_czapka3",I_have_czapka3);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka4 == yes) {
+if (menu_shop_czapka4) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -631,7 +630,7 @@ PlayerPrefs.SetInt("I_have_czapka4",I_have_czapka4);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka5 == yes) {
+if (menu_shop_czapka5) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -666,7 +665,7 @@ PlayerPrefs.SetInt("I_have_czapka5",I_have_czapka5);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka6 == yes) {
+if (menu_shop_czapka6) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -701,7 +700,7 @@ PlayerPrefs.SetInt("I_have_czapka6",I_have_czapka6);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka7 == yes) {
+if (menu_shop_czapka7) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -736,7 +735,7 @@ PlayerPrefs.SetInt("I_have_czapka7",I_have_czapka7);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka8 == yes) {
+if (menu_shop_czapka8) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -771,7 +770,7 @@ PlayerPrefs.SetInt("I_have_czapka8",I_have_czapka8);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka9 == yes) {
+if (menu_shop_czapka9) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -806,7 +805,7 @@ PlayerPrefs.SetInt("I_have_czapka9",I_have_czapka9);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_czapka10 == yes) {
+if (menu_shop_czapka10) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n930$", Butt_Violet)){
 if (this.money < 930) {
 StartCoroutine (SayPoor ());
@@ -841,7 +840,7 @@ PlayerPrefs.SetInt("I_have_czapka10",I_have_czapka10);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_okular == yes) {
+if (menu_shop_okular) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n620$", Butt_Violet)){
 if (this.money < 620) {
 StartCoroutine (SayPoor ());
@@ -861,7 +860,7 @@ PlayerPrefs.SetInt("I_have_okularyR",0);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_okulary == yes) {
+if (menu_shop_okulary) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n580$", Butt_Violet)){
 if (this.money < 580) {
 StartCoroutine (SayPoor ());
@@ -880,7 +879,7 @@ PlayerPrefs.SetInt("I_have_okularyR",0);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_okularyR == yes) {
+if (menu_shop_okularyR) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n420$", Butt_Violet)){
 if (this.money < 420) {
 StartCoroutine (SayPoor ());
@@ -898,7 +897,7 @@ PlayerPrefs.SetInt("I_have_okulary",0);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_rzesy == yes) {
+if (menu_shop_rzesy) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n610$", Butt_Violet)){
 if (this.money < 610) {
 StartCoroutine (SayPoor ());
@@ -912,7 +911,7 @@ PlayerPrefs.SetInt("I_have_rzesy",I_have_rzesy);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shop_wasik == yes) {
+if (menu_shop_wasik) {
 if (GUI.Button (new Rect ((Screen.width * 40/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), buy+"\n440$", Butt_Violet)){
 if (this.money < 440) {
 StartCoroutine (SayPoor ());
@@ -926,7 +925,7 @@ PlayerPrefs.SetInt("I_have_wasik",I_have_wasik);
 hack_save();
 StartCoroutine(say_to_me("wow.wav")); } }
 }
-if (menu_shit == yes) {
+if (menu_shit) {
 if (GUI.Button (new Rect ((Screen.width * 30/100), (Screen.height * 90/100)-(1.5f*demo_y*0), (Screen.width * 40 / 100), (Screen.height * 10/ 100)), CLEAR, Butt_Black)){
 menu_name = false;
 this.shit++;
@@ -934,11 +933,10 @@ food +=2;
 StartCoroutine(say_to_me("amam.wav"));
 this.money+=10;
 hack_save();
- var wisz = GameObject.Find("Shit2(Clone)");
- Destroy(wisz);
+ Destroy(GameObject.Find("Shit2(Clone)"));
  StartCoroutine(play_sound(gold));
 }} else {Adds_Show_Sometimes();}
-if (menu_health == yes) {
+if (menu_health) {
 if (health < 100) {
 if (GUI.Button (new Rect ((Screen.width * 20/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), health10+"x\n+10%", Butt_Green)){
 if (health10 >= 1) {
@@ -963,7 +961,7 @@ hack_save();} else {StartCoroutine(say_to_me("poor.wav"));}
 }
 } else {StartCoroutine(SayNo());}
 }
-if (menu_fridge == yes) {
+if (menu_fridge) {
 if (food < 130) {
 if (GUI.Button (new Rect ((Screen.width * 0/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 13/ 100)), fridge_egg+"x\n"+EGG+"\n+7%", Butt_Red)){
 if (fridge_egg == 0) {StartCoroutine(say_to_me("poor.wav"));} else {
@@ -1002,7 +1000,7 @@ hack_save();
 } }
 } else {StartCoroutine(SayNo());}
 }
-if (menu_hifi == yes) {
+if (menu_hifi) {
 if (energy > 20) {
 if (GUI.Button (new Rect ((Screen.width * 0/100), (Screen.height * 90/100)-(1.5f*demo_y), (Screen.width * 15 / 100), (Screen.height * 10/ 100)), "DRUM&\nBASS", Butt_Violet)){
 GameObject.Find("HiFi2").GetComponent<AudioSource>().clip = music_drumbas;
@@ -1028,8 +1026,8 @@ if (GUI.Button (new Rect ((Screen.width * 85/100), (Screen.height * 90/100)-(1.5
 GameObject.Find("HiFi2").GetComponent<AudioSource>().Stop();}
 } else {StartCoroutine(SayNo());}
 }
-if (menu_matma == yes) {
-if (one_random == yes) {
+if (menu_matma) {
+if (one_random) {
 one_random = false;
 if (good_answer - bad_answer < 20) {GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text = "CLASS I";}
 if (good_answer - bad_answer >19 && good_answer - bad_answer < 40) {matma1 = 11; GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text = "CLASS II";}
@@ -1068,7 +1066,7 @@ if (GUI.Button (new Rect ((Screen.width * 0/100), (Screen.height * 80/100)-(1.5f
 if (GUI.Button (new Rect ((Screen.width * 80/100), (Screen.height * 80/100)-(1.5f*demo_y), (Screen.width * 20 / 100), (Screen.height * 10/ 100)), BAD+":\n"+bad_answer, Butt_Green)){
  }
 }
-if (learn_on == yes) {
+if (learn_on) {
 main_menu = 0;
 if (say_word == 0) {
 if (GUI.Button (new Rect ((Screen.width * 20/100), (Screen.height * 85/100)-(1.5f*demo_y), (Screen.width * 60 / 100), (Screen.height * 15/ 100)), LEARN_WORD, Butt_Green)){

@@ -94,12 +94,10 @@ one_vibr = false;
 public virtual void StartWriting(string name)
 {
 fileStream = new System.IO.FileStream(name, System.IO.FileMode.Create);
-byte emptyByte;
-emptyByte = new byte();
-byte i = emptyByte;
+byte emptyByte = new byte();
 for (int j = 0; j < pintHeaderSize; j++) //preparing the header
 {
-fileStream.WriteByte(i);
+fileStream.WriteByte(emptyByte);
 }
 }
 
@@ -126,8 +124,7 @@ public virtual void ConvertAndWrite(float[] dataSource)
       for (int i = 0; i<dataSource.Length; i++)
       {
                 intData[i] = (short) (System.Math.Clamp(dataSource[i], -1f, 1f)*rescaleFactor);
-                byte[] byteArr = new byte[2];
-                byteArr = System.BitConverter.GetBytes(intData[i]);
+                byte[] byteArr = System.BitConverter.GetBytes(intData[i]);
                 byteArr.CopyTo(bytesData, i*2);
       }
       fileStream.Write(bytesData, 0, bytesData.Length);
@@ -202,16 +199,16 @@ fileStream.Write(subChunk2, 0, 4);
 fileStream.Close();
 }
 
-public virtual IEnumerator postScore (object pou_name, object pou_email, object pou_password)
+public virtual IEnumerator postScore (string pou_name, string pou_email, string pou_password)
 {
 int full;
 full = 1;
 if (demo == 1) full = 0;
 
 WWW hs_post = new WWW(addScoreUrl
-	+ "pou_name=" + WWW.EscapeURL((string)pou_name)
-	+ "&pou_email=" + WWW.EscapeURL((string)pou_email)
-	+ "&pou_password=" + WWW.EscapeURL((string)pou_password)
+	+ "pou_name=" + WWW.EscapeURL(pou_name)
+	+ "&pou_email=" + WWW.EscapeURL(pou_email)
+	+ "&pou_password=" + WWW.EscapeURL(pou_password)
 	+ "&device=" + WWW.EscapeURL(device)
 	+ "&coins=" + money
 	+ "&day=" + durationInstall.Days
@@ -292,23 +289,17 @@ string profil_coins_string;
 WWW profil_name;
 string profil_name_string;
 int profil_coins_int;
-profil_coins_int = new int();
-
-string search;
-search = "coins";
 
 profil = "http://pethost.example/pou3d/pou_new.php?";
-WWW profil_coins = null;
 string profil_read;
-profil_read = profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL(search);
-profil_coins = new WWW(profil_read);
+profil_read = profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("coins");
+WWW profil_coins = new WWW(profil_read);
 
 yield return profil_coins;
 profil_coins_string = profil_coins.text;
 if (!string.IsNullOrEmpty(profil_coins.error) || !int.TryParse(profil_coins_string, out profil_coins_int)) yield break;
 
 
-search = "pou_name";
 profil_read = profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("pou_name");
 profil_name = new WWW(profil_read);
 yield return profil_name;
@@ -357,7 +348,7 @@ int profil_level_int = System.Convert.ToInt32(profil_level.text);
 if (profil_coins_int > 50)
 {
 	pou_name = profil_name_string;
-	money = (int)profil_coins_int;
+	money = profil_coins_int;
 	PlayerPrefs.SetString("pou_name", profil_name_string);
 	PlayerPrefs.SetInt("money", profil_coins_int);
 	PlayerPrefs.SetInt("bad_answer", profil_bad_answer_int);
@@ -380,9 +371,8 @@ if (scrool_on == 0)
 {		
 		scrool_on = 1;
 		ElapsedSeconds = ElapsedSeconds + 0.15f;
-		float py = 0 + ElapsedSeconds;
 		Vector3 pVec = poul_save.transform.position;
-		pVec.y = py;
+		pVec.y = ElapsedSeconds;
 		poul_save.transform.position = pVec;
 		yield return new WaitForSeconds(2);
 		scrool_on = 0;

@@ -563,10 +563,10 @@ Android_ID = SystemInfo.deviceUniqueIdentifier;
 
 
 // LANGUAGE holds the name of the SystemLanguage enum value, such as "English".
-device = (SystemInfo.deviceModel).ToString();
+device = SystemInfo.deviceModel;
 
 //Language
-LANGUAGE = (Application.systemLanguage).ToString();
+LANGUAGE = Application.systemLanguage.ToString();
 
 
 
