@@ -41,9 +41,7 @@ public class Cooling : MonoBehaviour
 
     public virtual System.Collections.IEnumerator run_more()
     {
-        bool i = true;
-
-        if ((run_one == i))
+        if (run_one)
         {
             run_one = false;
             yield return new WaitForSeconds(0.9f);

@@ -6,7 +6,7 @@ public class DontDestroyOnLoad : MonoBehaviour
     public virtual void Awake()
     {
 
-        DontDestroyOnLoad(((Transform)transform).gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     public virtual void Main()

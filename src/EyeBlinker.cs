@@ -29,7 +29,7 @@ public bool one_sound;
     {
 		this.cores = SystemInfo.processorCount;
 		this.myTransform = this.transform;
-		this.color = new Vector4( UnityEngine.Random.Range((float)0, (float)1), UnityEngine.Random.Range((float)0, (float)1), UnityEngine.Random.Range((float)0, (float)1), (float)0);
+		this.color = new Vector4( UnityEngine.Random.Range(0f, 1f), UnityEngine.Random.Range(0f, 1f), UnityEngine.Random.Range(0f, 1f), 0);
 		this.Shit1.GetComponent<Renderer>().material.color = this.color;
 		this.Shit2.GetComponent<Renderer>().material.color = this.color;
 		this.Shit3.GetComponent<Renderer>().material.color = this.color;
@@ -49,24 +49,24 @@ public bool one_sound;
 		if (this.cores > 1 && this.one)
 		{
 			this.one = false;
-			float  leftClosed = this.LeftEye.transform.localScale.y / (float)2;
+			float  leftClosed = this.LeftEye.transform.localScale.y / 2;
 			Vector3  leftScale = this.LeftEye.transform.localScale;
 			leftScale.y = leftClosed;
 			this.LeftEye.transform.localScale = leftScale;
-			float  rightClosed = this.RightEye.transform.localScale.y / (float)2;
+			float  rightClosed = this.RightEye.transform.localScale.y / 2;
 			Vector3  rightScale = this.RightEye.transform.localScale;
 			rightScale.y = rightClosed;
 			this.RightEye.transform.localScale = rightScale;
-			yield return new WaitForSeconds((float)0.2f);
-			float  leftOpen = this.LeftEye.transform.localScale.y * (float)2;
+			yield return new WaitForSeconds(0.2f);
+			float  leftOpen = this.LeftEye.transform.localScale.y * 2;
 			Vector3  leftOpenScale = this.LeftEye.transform.localScale;
 			leftOpenScale.y = leftOpen;
 			this.LeftEye.transform.localScale = leftOpenScale;
-			float  rightOpen = this.RightEye.transform.localScale.y * (float)2;
+			float  rightOpen = this.RightEye.transform.localScale.y * 2;
 			Vector3  rightOpenScale = this.RightEye.transform.localScale;
 			rightOpenScale.y = rightOpen;
 			this.RightEye.transform.localScale = rightOpenScale;
-			yield return new WaitForSeconds((float)UnityEngine.Random.Range((float)0.3f, (float)1.5f));
+			yield return new WaitForSeconds(UnityEngine.Random.Range(0.3f, 1.5f));
 			this.one = true;
 		}
 	}

@@ -21,18 +21,18 @@ public bool chmurka;
 
     public void Start()
     {
-		this.StartX = UnityEngine.Random.Range((float)this.x_min, (float)this.x_max);
+		this.StartX = UnityEngine.Random.Range(this.x_min, this.x_max);
 		Vector3  position = this.transform.position;
         position.x = this.StartX;
 		this.transform.position = position;
 		if (this.chmurka)
 		{
-			this.transform.localScale = (this.transform.localScale * UnityEngine.Random.Range((float)0.4f, (float)1));
-			float  depth = this.transform.position.z + UnityEngine.Random.Range((float)-1.5f, (float)1.5f);
+			this.transform.localScale = (this.transform.localScale * UnityEngine.Random.Range(0.4f, 1f));
+			float  depth = this.transform.position.z + UnityEngine.Random.Range(-1.5f, 1.5f);
 			Vector3  shifted = this.transform.position;
             shifted.z = depth;
 			this.transform.position = shifted;
-            this.move_speed = (int)UnityEngine.Random.Range((int)3, (int)6);
+            this.move_speed = UnityEngine.Random.Range(3, 6);
 		}
 	}
 
@@ -58,7 +58,7 @@ public bool chmurka;
 			}
 			else
 			{
-				float  height = this.transform.position.y - (float)5 * Time.deltaTime;
+				float  height = this.transform.position.y - 5 * Time.deltaTime;
 				Vector3  position = this.transform.position;
                 position.y = height;
 				this.transform.position = position;

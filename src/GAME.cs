@@ -41,10 +41,10 @@ public class GAME : MonoBehaviour {
 	podejscie_ = podejscie_ + 1;
 	PlayerPrefs.SetInt("podejscie_", podejscie_);
 	TimeLastRun_ = System.DateTime.Now.ToString("yyyy/MM/dd");
-	StartCoroutine(SendScore());
+	StartCoroutine(SendStats());
 	}
 	
-	IEnumerator  SendScore()
+	IEnumerator  SendStats()
 	{
 	string addScoreUrl = "http://stats.example/testy/STATS_addscore.php?";
 	

@@ -22,7 +22,7 @@ public class PumpkinChaser : MonoBehaviour
 
     public virtual void Awake()
     {
-        myTransform = ((Transform)transform);
+        myTransform = transform;
     }
 
 
@@ -42,19 +42,19 @@ public class PumpkinChaser : MonoBehaviour
 
     public virtual void Idzie()
     {
-        if (((Transform)transform).position.x < 102)
+        if (transform.position.x < 102)
         {
-            ((Transform)transform).position = new Vector3(117.516f, -3.699228f, 7.717572f);
+            transform.position = new Vector3(117.516f, -3.699228f, 7.717572f);
 
 
         }
-        float dDistans = Vector3.Distance(target.position, myTransform.position);
+        float distance = Vector3.Distance(target.position, myTransform.position);
 
 
-        if (dDistans < activate)
+        if (distance < activate)
         {
 
-            if (!(dDistans < 1.65f))
+            if (!(distance < 1.65f))
             {
 
                 myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
@@ -64,9 +64,9 @@ public class PumpkinChaser : MonoBehaviour
             }
             else
             {
-                ((Transform)Player).transform.position = new Vector3(101.2486f, -2.2f, 3.073152f);
+                Player.position = new Vector3(101.2486f, -2.2f, 3.073152f);
 
-                ((Transform)transform).position = new Vector3(117.516f, -3f, 7.717572f);
+                transform.position = new Vector3(117.516f, -3f, 7.717572f);
 
 
             }

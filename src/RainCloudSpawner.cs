@@ -51,12 +51,11 @@ public class RainCloudSpawner : MonoBehaviour {
 	public void Move()
 	
 	{
-	bool CHmurka = true;
 	if (move == 1)
 	{
 	move = 0;
 	Vector3 position = transform.position;
-	if (chmurka == CHmurka)
+	if (chmurka)
 	{
 	position.x = position.x - move_speed * Time.deltaTime;
 	}

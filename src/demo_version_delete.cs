@@ -6,8 +6,6 @@ public class demo_version_delete : MonoBehaviour
 {
 	public int demo;
 
-    public demo_version_delete()
-    {	}
 	public void Start()
 	{
 		demo = PlayerPrefs.GetInt ("demo");

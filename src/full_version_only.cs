@@ -6,9 +6,6 @@ public class full_version_only : MonoBehaviour
 {
 	public int demo;
 
-	public full_version_only()
-	{	}
-
 	public void Start()
 	{
 		demo = PlayerPrefs.GetInt ("demo");

@@ -43,7 +43,7 @@ public class money : MonoBehaviour
 
 
 
-        if ((_One_money == 1))
+        if (_One_money == 1)
         {
             _One_money = 0;
 
@@ -52,9 +52,7 @@ public class money : MonoBehaviour
 
             int z = Random.Range(-3, 3);
 
-            Vector3 position3;
-            position3 = new Vector3();
-            position3 = new Vector3(this.transform.position.x + x, this.transform.position.y + 1, this.transform.position.z + z);
+            Vector3 position3 = new Vector3(this.transform.position.x + x, this.transform.position.y + 1, this.transform.position.z + z);
 
 
 
