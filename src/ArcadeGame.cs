@@ -208,10 +208,9 @@ public class ArcadeGame : MonoBehaviour
 			}
 			hSbarValue = GUI.VerticalScrollbar (new Rect (x_screen*90/100, y_screen*20/100, x_screen*15/100, y_screen*65/100), hSbarValue, 1, 20, 3);     
 		
-			var GUI_Ranking_position = (hSbarValue/10);
-			var GUI_Ranking_position1 = GameObject.Find("GUI_Ranking").transform.position;
-			GUI_Ranking_position1.y = GUI_Ranking_position;
-			GameObject.Find("GUI_Ranking").transform.position = GUI_Ranking_position1;
+			var rankingPosition = GameObject.Find("GUI_Ranking").transform.position;
+			rankingPosition.y = hSbarValue/10;
+			GameObject.Find("GUI_Ranking").transform.position = rankingPosition;
 		}
 		
 		if (game == "name")

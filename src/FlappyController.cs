@@ -247,13 +247,8 @@ public class FlappyController : MonoBehaviour
 
 			StartCoroutine(Intersitial (0,0));
 
-			int money = 0;
-			int play = 0;
-			
-			
-			
-		money =	PlayerPrefs.GetInt("money");
-		play = 	PlayerPrefs.GetInt("play");
+		int money = PlayerPrefs.GetInt("money");
+		int play = PlayerPrefs.GetInt("play");
 		PlayerPrefs.SetInt("money",money+Scores);
 		PlayerPrefs.SetInt("play",play+Scores/5);
 
@@ -451,10 +446,9 @@ public class FlappyController : MonoBehaviour
 				GameObject.Find("Termometr").GetComponent<Renderer>().enabled = false;
 				GameObject.Find("Lzy").GetComponent<Renderer>().enabled = false;
 
-				int _y = 3;
 				var position = transform.position;
 
-				position.y=_y;
+				position.y=3;
 
 				transform.position = position;
 
@@ -470,10 +464,9 @@ public class FlappyController : MonoBehaviour
 				Game ="Scores";
 				StartCoroutine(GetScore());
 
-				float _y = 0.8f;
 				var position = GameObject.Find("GUI_Text_Ranking").transform.position;
 				
-				position.y=_y;
+				position.y=0.8f;
 				
 				GameObject.Find("GUI_Text_Ranking").transform.position = position;
 
@@ -607,7 +600,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*50/100,Screen.height*20/100,Screen.width*38/100,Screen.height*5/100),"Full",BUTTON_STYLE))
 						{
 		
-							Screen.SetResolution((int)(Screen.width),(int)(Screen.height),true);
+							Screen.SetResolution(Screen.width,Screen.height,true);
 							Application.LoadLevel(0);
 		
 						}
@@ -616,7 +609,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*50/100,Screen.height*25/100,Screen.width*38/100,Screen.height*5/100),"Window",BUTTON_STYLE))
 						{
 							
-							Screen.SetResolution((int)(Screen.width),(int)(Screen.height),false);
+							Screen.SetResolution(Screen.width,Screen.height,false);
 							Application.LoadLevel(0);
 							
 						}
@@ -656,7 +649,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*10/100,Screen.height*10/100,Screen.width*38/100,Screen.height*5/100),"240x320",BUTTON_STYLE))
 						{
 							
-							Screen.SetResolution((int)(240),(int)(320),false);
+							Screen.SetResolution(240,320,false);
 							Application.LoadLevel(0);
 							
 						}
@@ -665,7 +658,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*10/100,Screen.height*15/100,Screen.width*38/100,Screen.height*5/100),"320x480",BUTTON_STYLE))
 						{
 							
-							Screen.SetResolution((int)(320),(int)(480),false);
+							Screen.SetResolution(320,480,false);
 							Application.LoadLevel(0);
 							
 						}
@@ -673,7 +666,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*10/100,Screen.height*20/100,Screen.width*38/100,Screen.height*5/100),"480x640",BUTTON_STYLE))
 						{
 							
-							Screen.SetResolution((int)(480),(int)(640),false);
+							Screen.SetResolution(480,640,false);
 							Application.LoadLevel(0);
 							
 						}
@@ -682,7 +675,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*10/100,Screen.height*25/100,Screen.width*38/100,Screen.height*5/100),"480x800",BUTTON_STYLE))
 						{
 
-							Screen.SetResolution((int)(480),(int)(800),false);
+							Screen.SetResolution(480,800,false);
 							Application.LoadLevel(0);
 							
 						}
@@ -690,7 +683,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*10/100,Screen.height*30/100,Screen.width*38/100,Screen.height*5/100),"576x960",BUTTON_STYLE))
 						{
 							
-							Screen.SetResolution((int)(576),(int)(960),false);
+							Screen.SetResolution(576,960,false);
 							Application.LoadLevel(0);
 							
 						}
@@ -698,7 +691,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*10/100,Screen.height*35/100,Screen.width*38/100,Screen.height*5/100),"720x1280",BUTTON_STYLE))
 						{
 							
-							Screen.SetResolution((int)(720),(int)(1280),false);
+							Screen.SetResolution(720,1280,false);
 							Application.LoadLevel(0);
 							
 						}
@@ -707,7 +700,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*10/100,Screen.height*40/100,Screen.width*38/100,Screen.height*5/100),"1080x1920",BUTTON_STYLE))
 						{
 							
-							Screen.SetResolution((int)(1080),(int)(1920),false);
+							Screen.SetResolution(1080,1920,false);
 							Application.LoadLevel(0);
 							
 						}
@@ -716,7 +709,7 @@ public class FlappyController : MonoBehaviour
 						if(GUI.Button(new Rect(Screen.width*10/100,Screen.height*45/100,Screen.width*38/100,Screen.height*5/100),"1600x2560",BUTTON_STYLE))
 						{
 							
-							Screen.SetResolution((int)(1600),(int)(2560),true);
+							Screen.SetResolution(1600,2560,true);
 							Application.LoadLevel(0);
 							
 						}
@@ -728,10 +721,9 @@ public class FlappyController : MonoBehaviour
 
 							
 
-							float _y =0.99f;
 							var position = GameObject.Find("FPS").transform.position;
 							
-							position.y=_y;
+							position.y=0.99f;
 							
 							GameObject.Find("FPS").transform.position = position;
 
@@ -795,9 +787,7 @@ public class FlappyController : MonoBehaviour
 	public IEnumerator COInputText1()
 	{
 		isTyping = true;
-		TouchScreenKeyboard keyboard = null;
-	
-		keyboard = TouchScreenKeyboard.Open(text1);
+		TouchScreenKeyboard keyboard = TouchScreenKeyboard.Open(text1);
 		while (!keyboard.done) yield return null;
 	
 		
@@ -811,9 +801,7 @@ public class FlappyController : MonoBehaviour
 	public IEnumerator COInputText2()
 	{
 		isTyping = true;
-		TouchScreenKeyboard keyboard = null;
-	
-		keyboard = TouchScreenKeyboard.Open(text2);
+		TouchScreenKeyboard keyboard = TouchScreenKeyboard.Open(text2);
 		while (!keyboard.done) yield return null;
 	
 		
@@ -828,13 +816,9 @@ public class FlappyController : MonoBehaviour
 		if (one_Potaty_position == 1) {
 			one_Potaty_position = 0;
 		
-		var x = 0;
 					var position = transform.position; 
-					position.x = x;
-					transform.position = position;
-		int z = 0;
-		position = transform.position; 
-		position.z = z;
+					position.x = 0;
+		position.z = 0;
 		transform.position = position;
 
 		transform.eulerAngles = new Vector3 (0, 310, 0);

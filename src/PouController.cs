@@ -274,8 +274,7 @@ public virtual IEnumerator  Start (){
 
 		
 		
-		if (!first_install) {}
-		else {
+		if (first_install) {
 						GameObject.Find ("Brzuch1").GetComponent<Renderer>().material.color = new Color(0.851f,0.722f,0.316f);
 						
 						jump_place = 1; transform.position = GameObject.Find("place1").transform.position;camera1.transform.position = new Vector3(28.1f,8,-8);
@@ -549,9 +548,8 @@ public virtual IEnumerator SayPoor () {
 public virtual void Sometimes () { if(ball.position.y < -10){Pou.GetComponent<AudioSource>().PlayOneShot(gwizdek_sound, 0.7f/GetComponent<AudioSource>().volume);
 			ball.position = new Vector3(30,10,-10);}
 
-		var angleY = 0;
 		Vector3 pouAngles = Pou.eulerAngles;
-		pouAngles.y = angleY;
+		pouAngles.y = 0;
 		Pou.eulerAngles = pouAngles;
 
 
@@ -844,8 +842,7 @@ public virtual void OnGUI () {
 		StartCoroutine(say_to_me("amam.wav"));
 		money = money + 10;
 		hack_save( );
-		var shitobject = GameObject.Find ("Shit-Body(Clone)");
-		DestroyObject (shitobject);
+		DestroyObject (GameObject.Find ("Shit-Body(Clone)"));
 		if (shitted >0) {shitted --;} PlayerPrefs.SetInt("shitted",shitted); 
 		}
 	}
@@ -1000,9 +997,8 @@ public virtual IEnumerator one_shit () {
 		shitted ++;			 
 		PlayerPrefs.SetInt("shitted",shitted);
 				 if (can_speak_now == true){StartCoroutine(say_to_me("fart.wav"));}
-	float heightY = Pou.position.y+1.9f;
 	Vector3 pouPosition = Pou.position;
-	pouPosition.y = heightY;
+	pouPosition.y += 1.9f;
 	Pou.position = pouPosition;	
 				float x = Random.Range(-0.5f, 0.5f);
                 float z = Random.Range(-0.5f, 0.5f);
@@ -1047,9 +1043,9 @@ public virtual IEnumerator play_sound(AudioClip play_sound, float volume) {if(on
 	
 /////////////
 
-public virtual IEnumerator OneSound(AudioClip name, float volume, float time_sound) {
+public virtual IEnumerator OneSound(AudioClip clip, float volume, float time_sound) {
 if(one_sound_on == true) {one_sound_on = false;
-	ball.GetComponent<AudioSource>().PlayOneShot(name, volume/GetComponent<AudioSource>().volume);
+	ball.GetComponent<AudioSource>().PlayOneShot(clip, volume/GetComponent<AudioSource>().volume);
 	yield return(new WaitForSeconds(time_sound));
   one_sound_on = true;}
 }
@@ -1171,18 +1167,7 @@ public virtual void GUI_Refresh () {
 
 public virtual void Pou_position () {
 	  if(Pou.position.y < -5){  
-		var x = 0;
-		Vector3 positionX = Pou.position;
-		positionX.x = x;
-		Pou.position = positionX;
-		var y = 0;
-		Vector3 positionY = Pou.position;
-		positionY.y = y;
-		Pou.position = positionY;
-		var z = -10;
-		Vector3 positionZ = Pou.position;
-		positionZ.z = z;
-		Pou.position = positionZ;
+		Pou.position = new Vector3(0, 0, -10);
 	}
 }
 ////////////////
@@ -1298,7 +1283,7 @@ public virtual void Exit () {
 PlayerPrefs.SetFloat("Pou_x",Pou.position.x);
 PlayerPrefs.SetFloat("Pou_y",Pou.position.y);
 PlayerPrefs.SetFloat("Pou_z",Pou.position.z);
-		Screen.sleepTimeout = (int)SleepTimeout.SystemSetting;
+		Screen.sleepTimeout = SleepTimeout.SystemSetting;
 							PlayerPrefs.SetString("TimeStop", System.DateTime.Now.ToString());
 
 }
