@@ -593,23 +593,11 @@ hungerIcon = GameObject.Find ("Lzy");
 
 {
 // A stored x of exactly 0, which is also what a missing key returns, leaves the pet where the
-// scene placed it. y and z are restored only when x is nonzero, one axis at a time.
+// scene placed it. y and z are restored only when x is nonzero.
 float x = PlayerPrefs.GetFloat("Pou_x");
-if (x==0)  {} else
-{	x = PlayerPrefs.GetFloat("Pou_x");
-	var j=PetTransform.transform.position;
-	j.x=x;
-	PetTransform.transform.position = j;
-
-	float y = PlayerPrefs.GetFloat("Pou_y");
-	var k=PetTransform.transform.position;
-	k.y=y;
-	PetTransform.transform.position = k;
-
-	float z = PlayerPrefs.GetFloat("Pou_z");
-	var l=PetTransform.transform.position;
-	l.z=z;
-	PetTransform.transform.position = l;
+if (x != 0)
+{
+	PetTransform.position = new Vector3(x, PlayerPrefs.GetFloat("Pou_y"), PlayerPrefs.GetFloat("Pou_z"));
 }
 
 
