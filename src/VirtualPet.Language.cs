@@ -12,31 +12,13 @@ using System;
 
 public partial class VirtualPet : MonoBehaviour
 {
-	/// <summary>
-	/// Main takes no arguments and returns nothing. Its only input is Application.systemLanguage,
-	/// and all its work is field assignment. Calling it again on the same device gives the same
-	/// labels and resets the profile fields again, because each write replaces the old value
-	/// outright.
-	/// </summary>
 	public virtual void Main()
 	{
-		// The score-submission address ends with a query-string separator, so anything appended
-		// directly to addScoreUrl is read as request parameters. highscoreUrl has no separator, so
-		// the two strings cannot be extended the same way.
 		addScoreUrl = "http://scores.example/pou3d/pou_addscore2.php?";
 		highscoreUrl = "http://scores.example/pou3d/pou_name2.php";
-		// The profile name starts as a fixed placeholder rather than an empty string. No language
-		// branch below writes pou_name, so this same text stays in place on every device language.
 		pou_name = "BRAK IMIENIA";
-		// E-mail and password are reset to empty strings on every call to Main. Any values held
-		// before the call are discarded here, before the language checks run.
 		pou_email = string.Empty;
 		pou_password = string.Empty;
-		// Convert.ToString on the SystemLanguage enum gives the enum member's name, for example
-		// "German" on a German device. Each check is therefore an exact, case-sensitive match
-		// against that name. The checks are separate ifs rather than an else-if chain, and each
-		// one converts the language again. Because one enum value has only one name, at most one
-		// branch can match. English, and any language not listed here, match none.
 		if (Convert.ToString(Application.systemLanguage) == "German")
 		{
 			AGE = "Alter: ";
@@ -54,9 +36,6 @@ public partial class VirtualPet : MonoBehaviour
 			CHOCOLATE = "Schokolade";
 			GOOD = "gut";
 			BAD = "schlecht";
-			// A "\n" inside a label splits it into lines when the text is drawn. This lets short
-			// phrases like this one sit on two lines. Each branch places its own breaks to suit
-			// its own wording.
 			LEARN_WORD = "lehre mich\nsprechen";
 			SPEAK_INFO = "ber\ufffdhren Wort und sagen";
 			SPEAK_NOW = "sprechen\njetzt";
@@ -64,8 +43,6 @@ public partial class VirtualPet : MonoBehaviour
 			NO = "nein";
 			PRRR = "Furz";
 			STUPID = "dumm";
-			// O_FUCK, like several other short reactions, has a line break inside it. Its line
-			// layout can therefore differ between languages even when the words are equally short.
 			O_FUCK = "oh\nnein";
 			IM = "ich bin";
 			YOU_ARE = "Sie\nsind";
@@ -75,27 +52,17 @@ public partial class VirtualPet : MonoBehaviour
 			POOR = "Armen";
 			SLEEPY = "schl\ufffdfrig";
 			I_NEED = "ich\nbrauche";
-			// HEALTH, ENERGY, MONEY, FUN and FOOD are written one after another as a group in
-			// every branch. A language that leaves one of them out keeps the earlier text for that
-			// need only.
 			HEALTH = "Gesundheit";
 			ENERGY = "Energie";
 			MONEY = "Geld";
 			FUN = "Spass";
 			FOOD = "Lebensmittel";
-			// Every branch sets the same core group of fields. A field added to this group for one
-			// language has to be added to each branch as well. Otherwise, devices in the other
-			// languages show whatever text that field held before Main.
 			SZAFA_PUSTA = "Kleider-\nschrank\nleer";
 			NAME_TRANSLATE = "Name";
 			REPLAY = "antworten";
 			PASSWORD = "Kennwort";
-			// Labels ending in ": " are captions. The trailing space belongs to the stored text
-			// and separates the caption from anything concatenated after it.
 			game_starts = "Spielstart: ";
 			playing_time = "Spielzeit: ";
-			// last_visit ends in a colon plus a line break instead of a space. Anything
-			// concatenated after it therefore starts on a new line.
 			last_visit = "Abwesenheit:\n";
 			bad_reply = "schlechte Antwort: ";
 			good_reply = "gute Antwort: ";
@@ -108,12 +75,8 @@ public partial class VirtualPet : MonoBehaviour
 			DOWNLOAD_FULL = "Download\nVollversion";
 			CANT_SPEAK = "sprechen\nlernen";
 			INTERNET_NEED = "Internet erforderlich";
-			// This is the German branch's last write. It never sets CLOSE_PION or NAME_ME, so on
-			// German devices those two keep the values they had before Main ran.
 			ONLY_ONCE_DAY = "nur einmal am Tag";
 		}
-		// The Italian branch writes the same field group in the same order as the German one. It
-		// applies only when the enum name is exactly "Italian".
 		if (Convert.ToString(Application.systemLanguage) == "Italian")
 		{
 			AGE = "eta: ";
@@ -172,9 +135,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "richiesto internet";
 			ONLY_ONCE_DAY = "solo una volta al giorno";
 		}
-		// The Portuguese branch writes two fields that the German and Italian branches do not:
-		// CLOSE_PION and NAME_ME. The Polish branch sets them too. Every other language leaves
-		// both untouched.
 		if (Convert.ToString(Application.systemLanguage) == "Portuguese")
 		{
 			AGE = "IDADE: ";
@@ -192,8 +152,6 @@ public partial class VirtualPet : MonoBehaviour
 			CHOCOLATE = "CHOCOLATE";
 			GOOD = "BOA";
 			BAD = "RUIM";
-			// Each "\n" here starts a new line, so this label is drawn over three lines. That is
-			// the tallest text in this branch.
 			LEARN_WORD = "ENSINA-ME \nA SENTIR FALAR \nA SUO VOZ";
 			SPEAK_INFO = "Pressione uma palavra e dizer que";
 			SPEAK_NOW = "FALAR AGORA";
@@ -219,11 +177,7 @@ public partial class VirtualPet : MonoBehaviour
 			NAME_TRANSLATE = "ME CHAMAR";
 			REPLAY = "REPETIR";
 			PASSWORD = "SENHA";
-			// CLOSE_PION separates its characters with "\n", so it is drawn one character per line
-			// as a vertical label. The Portuguese and Polish branches assign the identical string.
 			CLOSE_PION = "Z\nA\nM\nK\nN\nN\nI\nJ";
-			// In this branch NAME_ME gets the same text as NAME_TRANSLATE. In the Polish branch
-			// the two fields hold different words.
 			NAME_ME = "ME CHAMAR";
 			game_starts = "COMECA: ";
 			playing_time = "TEMPO DE JOGO: ";
@@ -241,9 +195,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "Internet necessaria";
 			ONLY_ONCE_DAY = "apenas uma vez por dia";
 		}
-		// Besides the common group, the Polish branch writes CLOSE_PION and NAME_ME, and it
-		// assigns CANT_SPEAK earlier than the other branches do. Every statement is an independent
-		// field assignment, so this ordering has no effect on the result.
 		if (Convert.ToString(Application.systemLanguage) == "Polish")
 		{
 			AGE = "WIEK: ";
@@ -304,8 +255,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "WYMAGANY INTERNET";
 			ONLY_ONCE_DAY = "TYLKO RAZ DZIENNIE";
 		}
-		// The Danish branch covers only the common field group, so CLOSE_PION and NAME_ME stay as
-		// they were.
 		if (Convert.ToString(Application.systemLanguage) == "Danish")
 		{
 			AGE = "alder: ";
@@ -344,10 +293,6 @@ public partial class VirtualPet : MonoBehaviour
 			MONEY = "penge";
 			FUN = "fun";
 			FOOD = "fodevarer";
-			// C# treats "+" between two string literals as a constant expression. SZAFA_PUSTA
-			// therefore receives one string, with the line break inside it, exactly as if it had
-			// been written as a single literal. The same holds for every split literal further
-			// down, such as STATS in several branches.
 			SZAFA_PUSTA = "klad" + "eskab\n tom";
 			NAME_TRANSLATE = "navn";
 			REPLAY = "svar";
@@ -368,8 +313,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "pakravet internet";
 			ONLY_ONCE_DAY = "kun en gang om dagen";
 		}
-		// The Dutch branch writes the common field group only and matches the enum name "Dutch"
-		// exactly.
 		if (Convert.ToString(Application.systemLanguage) == "Dutch")
 		{
 			AGE = "leeftijd: ";
@@ -423,8 +366,6 @@ public partial class VirtualPet : MonoBehaviour
 			shit_clear = "stront duidelijke: ";
 			scores_text = "scores";
 			STATS = "statis" + "tisch";
-			// The tab characters at both ends are part of the stored text. Whatever displays
-			// DOWNLOAD_FULL on Dutch devices receives them along with the words.
 			DOWNLOAD_FULL = "\tdownloaden volledige versie\t";
 			CANT_SPEAK = "leren\nspreken";
 			INTERNET_NEED = "vereist internet";
@@ -486,13 +427,8 @@ public partial class VirtualPet : MonoBehaviour
 			DOWNLOAD_FULL = "lataa taysversio";
 			CANT_SPEAK = "oppia\npuhumaan";
 			INTERNET_NEED = "tarvitaan internet";
-			// The joined literals become one constant string, with the space kept at the end of
-			// the first piece. The result reads as a single phrase with one space between the
-			// parts.
 			ONLY_ONCE_DAY = "vain kerran " + "paivassa";
 		}
-		// Several Hungarian labels are stored in capitals and others in lower case. Nothing in
-		// Main changes letter case, so each label is shown exactly as written here.
 		if (Convert.ToString(Application.systemLanguage) == "Hungarian")
 		{
 			AGE = "eletkor:";
@@ -551,8 +487,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "internet szukseges";
 			ONLY_ONCE_DAY = "csak egyszer lehet egy nap";
 		}
-		// The Lithuanian branch writes the common field group, with the same line-break convention
-		// for two-line labels as the other branches.
 		if (Convert.ToString(Application.systemLanguage) == "Lithuanian")
 		{
 			AGE = "amzius: ";
@@ -611,8 +545,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "reikalingas interneto";
 			ONLY_ONCE_DAY = "tik viena karta per diena";
 		}
-		// The Latvian branch writes the common field group only. It runs only when the enum name
-		// is exactly "Latvian".
 		if (Convert.ToString(Application.systemLanguage) == "Latvian")
 		{
 			AGE = "vecums: ";
@@ -671,8 +603,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "nepieciesams internets";
 			ONLY_ONCE_DAY = "tikai vienu reizi diena";
 		}
-		// The Norwegian branch writes the common field group. Like most branches, it leaves
-		// CLOSE_PION and NAME_ME alone.
 		if (Convert.ToString(Application.systemLanguage) == "Norwegian")
 		{
 			AGE = "alder: ";
@@ -731,8 +661,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "nodvendig internett";
 			ONLY_ONCE_DAY = "bare en gang om dagen";
 		}
-		// The Romanian branch writes the common field group. Its STATS is joined from two literals
-		// further down but is still one constant string.
 		if (Convert.ToString(Application.systemLanguage) == "Romanian")
 		{
 			AGE = "varsta: ";
@@ -791,8 +719,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "Internet necesare";
 			ONLY_ONCE_DAY = "doar o data pe zi";
 		}
-		// The Slovak branch writes the common field group. Matching is by the exact enum name
-		// "Slovak", so the separate "Slovenian" name below never triggers this branch.
 		if (Convert.ToString(Application.systemLanguage) == "Slovak")
 		{
 			AGE = "vek: ";
@@ -825,9 +751,6 @@ public partial class VirtualPet : MonoBehaviour
 			SICK = "chory";
 			POOR = "zly";
 			SLEEPY = "ospaly";
-			// I_NEED is joined from a literal containing a line break and a literal containing an
-			// escape sequence. The result is one constant string whose line break falls after its
-			// first character.
 			I_NEED = "i\nnapr" + "\ufffdklad";
 			HEALTH = "zdravie";
 			ENERGY = "energie";
@@ -854,8 +777,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "vyzaduje internet";
 			ONLY_ONCE_DAY = "iba raz denne";
 		}
-		// The Slovenian branch writes the common field group. The enum name "Slovenian" is
-		// distinct from "Slovak", so only one of the two branches can apply on a device.
 		if (Convert.ToString(Application.systemLanguage) == "Slovenian")
 		{
 			AGE = "starost: ";
@@ -914,8 +835,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "zahteva internet";
 			ONLY_ONCE_DAY = "le enkrat dnevno";
 		}
-		// The Swedish branch writes the common field group. HEALTH and STATS are each built from
-		// joined literals that still form single strings.
 		if (Convert.ToString(Application.systemLanguage) == "Swedish")
 		{
 			AGE = "alder: ";
@@ -949,9 +868,6 @@ public partial class VirtualPet : MonoBehaviour
 			POOR = "dalig";
 			SLEEPY = "somniga";
 			I_NEED = "jag behover";
-			// The escape sequence becomes one character in the joined constant. Layout that counts
-			// characters sees it as a single character, not as the six characters written in the
-			// source.
 			HEALTH = "h\ufffd" + "lsa";
 			ENERGY = "energi";
 			MONEY = "pengar";
@@ -977,8 +893,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "kravs internet";
 			ONLY_ONCE_DAY = "endast en gang om dagen";
 		}
-		// The Spanish branch joins more literals than any other: LEARN_WORD, ENERGY, STATS and
-		// DOWNLOAD_FULL. Each still becomes one constant string, escapes included.
 		if (Convert.ToString(Application.systemLanguage) == "Spanish")
 		{
 			AGE = "edad: ";
@@ -1037,8 +951,6 @@ public partial class VirtualPet : MonoBehaviour
 			INTERNET_NEED = "Internet requiere";
 			ONLY_ONCE_DAY = "solo una vez al dia";
 		}
-		// Turkish is the final check. A device in any language not listed arrives here with every
-		// label still holding its text from before Main.
 		if (Convert.ToString(Application.systemLanguage) == "Turkish")
 		{
 			AGE = "yas: ";
@@ -1077,8 +989,6 @@ public partial class VirtualPet : MonoBehaviour
 			MONEY = "para";
 			FUN = "eglence";
 			FOOD = "gida";
-			// The line break begins the second literal, so the joined text has the break between
-			// the two words and no trailing space on the first line.
 			SZAFA_PUSTA = "bos" + "\ndolap";
 			NAME_TRANSLATE = "ad";
 			REPLAY = "cevap";
@@ -1097,8 +1007,6 @@ public partial class VirtualPet : MonoBehaviour
 			DOWNLOAD_FULL = "tam surumunu indirmek";
 			CANT_SPEAK = "konusmayi\nogrenmek";
 			INTERNET_NEED = "gerekli internet";
-			// Main ends after this assignment without a fallback branch. Unlisted languages
-			// therefore see whatever text the fields held before the call.
 			ONLY_ONCE_DAY = "yalnizca gunde bir kez";
 		}
 	}
