@@ -5,15 +5,15 @@ public partial class VirtualPet : MonoBehaviour
 {
     public virtual void GUI_Refresh()
     {
-        UnityEngine.GameObject.Find("GUI_Food").GetComponent<UnityEngine.GUIText>().text = string.Empty + food;
-        UnityEngine.GameObject.Find("GUI_Health").GetComponent<UnityEngine.GUIText>().text = string.Empty + health;
-        UnityEngine.GameObject.Find("GUI_Play").GetComponent<UnityEngine.GUIText>().text = string.Empty + play;
-        UnityEngine.GameObject.Find("GUI_Energy").GetComponent<UnityEngine.GUIText>().text = string.Empty + energy;
-        UnityEngine.GameObject.Find("GUI_Money").GetComponent<UnityEngine.GUIText>().text = string.Empty + money;
-        UnityEngine.GameObject.Find("GUI_Level").GetComponent<UnityEngine.GUIText>().text = string.Empty + level;
-        UnityEngine.GameObject.Find("GUI_Day").GetComponent<UnityEngine.GUIText>().text = string.Empty + durationInstall.Days.ToString("00");
-        UnityEngine.GameObject.Find("Goal_scores").GetComponent<UnityEngine.TextMesh>().text = string.Empty + goal_scores;
-        GUI_Health2.GetComponent<UnityEngine.GUIText>().text = string.Empty + health;
+        GameObject.Find("GUI_Food").GetComponent<GUIText>().text = string.Empty + food;
+        GameObject.Find("GUI_Health").GetComponent<GUIText>().text = string.Empty + health;
+        GameObject.Find("GUI_Play").GetComponent<GUIText>().text = string.Empty + play;
+        GameObject.Find("GUI_Energy").GetComponent<GUIText>().text = string.Empty + energy;
+        GameObject.Find("GUI_Money").GetComponent<GUIText>().text = string.Empty + money;
+        GameObject.Find("GUI_Level").GetComponent<GUIText>().text = string.Empty + level;
+        GameObject.Find("GUI_Day").GetComponent<GUIText>().text = string.Empty + durationInstall.Days.ToString("00");
+        GameObject.Find("Goal_scores").GetComponent<TextMesh>().text = string.Empty + goal_scores;
+        GUI_Health2.GetComponent<GUIText>().text = string.Empty + health;
         int percent = (Screen.width + Screen.height) * 2 / 3 * 7 / 100;
 
         Rect foodInset = GUI_Food.GetComponent<GUITexture>().pixelInset;
@@ -195,7 +195,7 @@ public partial class VirtualPet : MonoBehaviour
 
         hack_save();
 
-        UnityEngine.GameObject.Find("GUI_Health").GetComponent<UnityEngine.GUIText>().text = string.Empty + health;
+        GameObject.Find("GUI_Health").GetComponent<GUIText>().text = string.Empty + health;
         StartCoroutine(say_to_me("ofuck.wav"));
         yield return new WaitForSeconds(2);
         StartCoroutine(say_to_me("youare.wav"));
@@ -746,106 +746,106 @@ public partial class VirtualPet : MonoBehaviour
 
     public virtual void czapka_on()
     {
-        UnityEngine.GameObject.Find("Czapka1-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka1-2").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka1-3").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka1-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka1-2").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka1-3").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka_off()
     {
-        UnityEngine.GameObject.Find("Czapka1-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka1-2").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka1-3").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka1-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka1-2").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka1-3").GetComponent<Renderer>().enabled = false;
     }
 
     public virtual void czapka2_on()
     {
-        UnityEngine.GameObject.Find("Czapka2-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka2-2").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka2-3").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka2-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka2-2").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka2-3").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka2_off()
     {
-        UnityEngine.GameObject.Find("Czapka2-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka2-2").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka2-3").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka2-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka2-2").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka2-3").GetComponent<Renderer>().enabled = false;
     }
 
     public virtual void czapka3_on()
     {
-        UnityEngine.GameObject.Find("Czapka3-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka3-2").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka3-3").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka3-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka3-2").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka3-3").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka3_off()
     {
-        UnityEngine.GameObject.Find("Czapka3-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka3-2").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka3-3").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka3-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka3-2").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka3-3").GetComponent<Renderer>().enabled = false;
     }
 
     public virtual void czapka4_on()
     {
-        UnityEngine.GameObject.Find("Czapka4-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka4-2").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka4-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka4-2").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka4_off()
     {
-        UnityEngine.GameObject.Find("Czapka4-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka4-2").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka4-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka4-2").GetComponent<Renderer>().enabled = false;
     }
 
     public virtual void czapka5_on()
     {
-        UnityEngine.GameObject.Find("Czapka5-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka5-2").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka5-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka5-2").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka5_off()
     {
-        UnityEngine.GameObject.Find("Czapka5-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka5-2").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka5-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka5-2").GetComponent<Renderer>().enabled = false;
     }
 
     public virtual void czapka6_on()
     {
-        UnityEngine.GameObject.Find("Czapka6-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka6-2").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka6-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka6-2").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka6_off()
     {
-        UnityEngine.GameObject.Find("Czapka6-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka6-2").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka6-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka6-2").GetComponent<Renderer>().enabled = false;
     }
 
     public virtual void czapka7_on()
     {
-        UnityEngine.GameObject.Find("Czapka7-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka7-2").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka7-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka7-2").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka7_off()
     {
-        UnityEngine.GameObject.Find("Czapka7-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka7-2").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka7-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka7-2").GetComponent<Renderer>().enabled = false;
     }
 
     public virtual void czapka8_on()
     {
-        UnityEngine.GameObject.Find("Czapka8-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka8-2").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka8-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka8-2").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka8_off()
     {
-        UnityEngine.GameObject.Find("Czapka8-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka8-2").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka8-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka8-2").GetComponent<Renderer>().enabled = false;
     }
 
     public virtual void czapka9_on()
     {
-        UnityEngine.GameObject.Find("Czapka9-1").GetComponent<UnityEngine.Renderer>().enabled = true;
-        UnityEngine.GameObject.Find("Czapka9-2").GetComponent<UnityEngine.Renderer>().enabled = true;
+        GameObject.Find("Czapka9-1").GetComponent<Renderer>().enabled = true;
+        GameObject.Find("Czapka9-2").GetComponent<Renderer>().enabled = true;
     }
     public virtual void czapka9_off()
     {
-        UnityEngine.GameObject.Find("Czapka9-1").GetComponent<UnityEngine.Renderer>().enabled = false;
-        UnityEngine.GameObject.Find("Czapka9-2").GetComponent<UnityEngine.Renderer>().enabled = false;
+        GameObject.Find("Czapka9-1").GetComponent<Renderer>().enabled = false;
+        GameObject.Find("Czapka9-2").GetComponent<Renderer>().enabled = false;
     }
 }
